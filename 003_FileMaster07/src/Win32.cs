@@ -7,9 +7,11 @@ namespace FileMaster07
 	public class Win32
 	{
 		/// <summary>
-		/// Native user32 message box; CharSet.Auto selects the Unicode entry point on Windows.
+		/// Message box; user32.dll is not there under Mono, so Windows Forms shows it.
 		/// </summary>
-		[DllImport("user32.dll", CharSet=CharSet.Auto)]
-		public static extern int MessageBox(int hWnd, String text, String caption, uint type);
+		public static int MessageBox(int hWnd, String text, String caption, uint type)
+		{
+			return (int)System.Windows.Forms.MessageBox.Show(text, caption);
+		}
 	}
 }

@@ -3,6 +3,7 @@ using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
+using FileMaster07;
 
 namespace KitConverter627
 {
@@ -536,8 +537,9 @@ namespace KitConverter627
 			else
 			{
 				// On a wrong size the rest of the form is left untouched, but m_BitmapSrc already
-				// holds the rejected image.
+				// holds the rejected image, so it is set back to the one shown.
 				Win32.MessageBox(0, "Invalid bitmap size.", "Kit Master 627 Error", 0);
+				m_BitmapSrc = (Bitmap)pictureSrc.Image;
 			}
 		}
 
