@@ -145,7 +145,9 @@ namespace FifaFileLibrary07
 
         public bool Save(string fileName)
         {
-            fileName = @"C:\000\prova.txt"; //debug
+            // The constructors' debug save (no name) writes nothing.
+            if (fileName == null)
+                return false;
 
             FileStream f = new FileStream(fileName, FileMode.Create, FileAccess.Write);
             BinaryWriter w = new BinaryWriter(f);
