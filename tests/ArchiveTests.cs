@@ -101,7 +101,7 @@ namespace Tests
 		{
 			string data = Directory.CreateDirectory(Path.Combine(dir, "data")).FullName;
 			string fatName = Path.Combine(data, "fifa.fat");
-			GameFiles.WriteFat(fatName);
+			Stubs.GameFolder.WriteFat(fatName);
 			FatFile fat = new FatFile(fatName);
 			Assert.False(fat.IsArchivedFilePresent("kit.fsh"));
 
@@ -136,7 +136,7 @@ namespace Tests
 		public void IndexRefusesBadMagicAndImpossibleCounts()
 		{
 			string path = Path.Combine(dir, "fifa.fat");
-			GameFiles.WriteFat(path);
+			Stubs.GameFolder.WriteFat(path);
 			byte[] good = File.ReadAllBytes(path);
 			FatFile fat = new FatFile(path);
 			Assert.True(fat.Load(path));

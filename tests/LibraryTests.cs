@@ -14,13 +14,13 @@ namespace Tests
 
 		public void Dispose() { Directory.Delete(dir, true); }
 
-		static readonly GameFiles.TableSpec Teams = new GameFiles.TableSpec { Name = "teams", Keys = new[] { "teamid" }, Floats = new[] { "rating" }, Strings = new[] { "teamname" }, Ints = new[] { "budget", "prestige" }, Max = 10 };
-		static readonly GameFiles.TableSpec Players = new GameFiles.TableSpec { Name = "players", Keys = new[] { "playerid" }, Strings = new[] { "surname" }, Ints = new[] { "age" } };
+		static readonly Stubs.GameFolder.TableSpec Teams = new Stubs.GameFolder.TableSpec { Name = "teams", Keys = new[] { "teamid" }, Floats = new[] { "rating" }, Strings = new[] { "teamname" }, Ints = new[] { "budget", "prestige" }, Max = 10 };
+		static readonly Stubs.GameFolder.TableSpec Players = new Stubs.GameFolder.TableSpec { Name = "players", Keys = new[] { "playerid" }, Strings = new[] { "surname" }, Ints = new[] { "age" } };
 
 		string Database()
 		{
 			string path = Path.Combine(dir, "fifa.db");
-			GameFiles.WriteDatabase(path, Teams, Players);
+			Stubs.GameFolder.WriteDatabase(path, Teams, Players);
 			DbFile db = new DbFile(path);
 			Record[] teams = db.Table[0].ResizeRecords(2);
 			for (int i = 0; i < 2; i++)
@@ -85,7 +85,7 @@ namespace Tests
 		public void LanguageTableIsReadAndWritten()
 		{
 			string path = Path.Combine(dir, "eng.db");
-			GameFiles.WriteDatabase(path, new GameFiles.TableSpec { Name = "language", Keys = new[] { "stringid" }, Strings = new[] { "sourcetext" } });
+			Stubs.GameFolder.WriteDatabase(path, new Stubs.GameFolder.TableSpec { Name = "language", Keys = new[] { "stringid" }, Strings = new[] { "sourcetext" } });
 			DbFile lang = new DbFile(path);
 			Table table = lang.Table[TI.lang];
 			FifaUtil.SetTeamString(table, 241, 0, "Real Team Full");

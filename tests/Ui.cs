@@ -24,22 +24,43 @@ namespace Tests
 			Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
 		}
 
-		public static object Call(object target, string method, params object[] args)
+		static bool s_Answering;
+
+		/// <summary>Calls a method or handler; outside Answer, the message boxes it shows are closed too.</summary>
+		public static void Call(object target, string method, params object[] args)
 		{
+			if (!s_Answering)
+			{
+				Answer(() => Call(target, method, args));
+				return;
+			}
 			MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-			try { return m.Invoke(target, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : args); }
+			try { m.Invoke(target, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : args); }
 			catch (TargetInvocationException e) { throw e.InnerException; }
 		}
 
+		/// <summary>A field's value, or a property's.</summary>
 		public static T Field<T>(object target, string name)
 		{
-			return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+			FieldInfo field = target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+			return (T)(field != null ? field.GetValue(target) : target.GetType().GetProperty(name).GetValue(target));
 		}
 
-		/// <summary>Runs a handler, answering each file dialog it opens with the next of the names.</summary>
-		public static void Answer(Action action, params string[] fileNames)
+		public static void SetField(object target, string name, object value)
 		{
-			Queue<string> names = new Queue<string>(fileNames);
+			target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+		}
+
+		/// <summary>
+		/// Runs a handler and answers the dialogs it opens in turn: a file or folder dialog takes
+		/// the next answer that is a name, any other dialog of the program the next that is an
+		/// action on it; a message box is closed with its default button.
+		/// </summary>
+		public static void Answer(Action action, params object[] answers)
+		{
+			Queue<object> queue = new Queue<object>(answers);
+			// Forms open already belong to an outer answer.
+			List<Form> answering = Application.OpenForms.Cast<Form>().ToList();
 			Messages.Clear();
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += (s, e) =>
@@ -47,24 +68,53 @@ namespace Tests
 				foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
 				{
 					if (!f.Modal || !f.Visible) continue;
-					ComboBox name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-					if (name != null && names.Count > 0)
-					{
-						name.Text = names.Dequeue();
-						Button open = f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save");
-						f.BeginInvoke((Action)open.PerformClick);
-					}
-					else if (f.GetType().Name == "MessageBoxForm")
+					if (f.GetType().Name == "MessageBoxForm")
 					{
 						FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 						Messages.Add(text == null ? f.Text : (string)text.GetValue(f));
 						f.BeginInvoke((Action)f.AcceptButton.PerformClick);
 					}
+					else if (queue.Count == 0 || answering.Contains(f)) continue;
+					else if (f.GetType().Name == "DialogForm")
+					{
+						string name = (string)queue.Dequeue();
+						FolderBrowserDialog folder = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) as FolderBrowserDialog;
+						if (folder != null) folder.SelectedPath = name;
+						else f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = name;
+						Button ok = f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save" || b.Text == "OK");
+						answering.Add(f);
+						f.BeginInvoke((Action)(() => { ok.PerformClick(); answering.Remove(f); }));
+					}
+					else
+					{
+						Action<Form> answer = (Action<Form>)queue.Dequeue();
+						answering.Add(f);
+						f.BeginInvoke((Action)(() => { answer(f); answering.Remove(f); }));
+					}
 				}
 			};
 			timer.Start();
+			bool outer = s_Answering;
+			s_Answering = true;
 			try { action(); }
-			finally { timer.Dispose(); }
+			finally { timer.Dispose(); s_Answering = outer; }
+		}
+
+		/// <summary>An answer that clicks the button of a dialog with that text.</summary>
+		public static Action<Form> Click(string text)
+		{
+			return f => Find<Button>(f, b => b.Text == text).PerformClick();
+		}
+
+		/// <summary>The first control of a type, anywhere in a control, that fits the test.</summary>
+		public static T Find<T>(Control parent, Func<T, bool> test) where T : Control
+		{
+			foreach (Control c in parent.Controls)
+			{
+				T found = c is T && test((T)c) ? (T)c : Find(c, test);
+				if (found != null) return found;
+			}
+			return null;
 		}
 	}
 }

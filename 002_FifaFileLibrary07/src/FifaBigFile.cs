@@ -181,6 +181,21 @@ namespace FifaFileLibrary07
 				ImportReplacingFile(fileName, index);
 			m_Files[index].SetToCompress(isToCompress);
 		}
+		/// <summary>
+		/// The "Fsh hash": an image container entry takes the index hash of its name as its
+		/// directory id (bytes 12 to 15), so entries of one name are told apart from others; an
+		/// entry of another kind stays as it is.
+		/// </summary>
+		public void HashReplacingFile(int index)
+		{
+			FifaFile file = m_Files[index];
+			byte[] content = file.GetBytes();
+			if (content.Length < 16 || content[0] != 'S' || content[1] != 'H' || content[2] != 'P' || content[3] != 'I')
+				return;
+			content = (byte[])content.Clone();
+			BitConverter.GetBytes(FifaUtil.ComputeHash(file.Name)).CopyTo(content, 12);
+			file.SetContent(content);
+		}
 		public void Delete(int index)
 		{
 			FifaFile[] files = new FifaFile[m_Files.Length - 1];

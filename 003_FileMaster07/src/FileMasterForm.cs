@@ -154,6 +154,9 @@ namespace FileMaster07 {
 				m_RootDir = @"C:\Programmi\EA SPORTS\FIFA 07";
 				m_Region = "";
 			}
+			// Without the game folder the program starts in its launch folder.
+			if (!Directory.Exists(m_RootDir))
+				m_RootDir = Environment.CurrentDirectory;
 			// The trailing backslash is stripped so later "path + \\ + name" joins give one
 			// separator, and so the EndsWith test in WalkTree can match.
 			if (m_RootDir.EndsWith(@"\"))
@@ -666,7 +669,7 @@ namespace FileMaster07 {
 			// 
 			// imageButtons
 			// 
-			this.imageButtons.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageButtons.ImageStream")));
+			this.imageButtons.Images.AddStrip((System.Drawing.Image)(resources.GetObject("imageButtons.Strip")));
 			this.imageButtons.TransparentColor = System.Drawing.Color.Transparent;
 			this.imageButtons.Images.SetKeyName(0, "");
 			this.imageButtons.Images.SetKeyName(1, "");
@@ -744,7 +747,7 @@ namespace FileMaster07 {
 			// 
 			// imageList
 			// 
-			this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+			this.imageList.Images.AddStrip((System.Drawing.Image)(resources.GetObject("imageList.Strip")));
 			this.imageList.TransparentColor = System.Drawing.Color.Transparent;
 			this.imageList.Images.SetKeyName(0, "");
 			this.imageList.Images.SetKeyName(1, "");
@@ -1068,6 +1071,9 @@ namespace FileMaster07 {
         
 		private void textRoot_TextChanged(object sender, System.EventArgs e)
 		{
+			// A folder typed in the box becomes the root.
+			if (Directory.Exists(textRoot.Text))
+				m_RootDir = m_CurrentFolder = textRoot.Text;
 			StartTree();
 		}
 
@@ -2024,7 +2030,7 @@ namespace FileMaster07 {
 
 		private void menuHelpFile_Click(object sender, System.EventArgs e)
 		{
-			Help.ShowHelp(this, @"FileMaster07.htm");
+			Help.ShowHelp(this, Path.Combine(m_LaunchDir, "FileMaster07.htm"));
 		}
 
 		private void menuCut_Click(object sender, System.EventArgs e)

@@ -384,6 +384,9 @@ namespace FileMaster07
 
 		private void comboExtension_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			// Removing the selected item leaves no selection for a moment.
+			if (comboExtension.SelectedIndex < 0)
+				return;
 			m_CurrentIndex = comboExtension.SelectedIndex;
 			// m_CurrentIndex is set first, because this assignment fires TextChanged, which writes
 			// back into the slot at m_CurrentIndex.
@@ -444,7 +447,7 @@ namespace FileMaster07
 		private void buttonProgram_Click(object sender, System.EventArgs e)
 		{
 			openFile.InitialDirectory = System.Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
-			openFile.Filter = "executables |*.exe";
+			openFile.Filter = "executables |*.exe|all files |*";
 			openFile.FilterIndex = 1;
 			// Restores the process's current directory after the dialog closes.
 			openFile.RestoreDirectory = true;
