@@ -7,11 +7,8 @@ using Xunit;
 
 namespace Tests
 {
-	public class ArchiveTests : IDisposable
+	public class ArchiveTests : TempFolder
 	{
-		readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "big" + Guid.NewGuid().ToString("N"))).FullName;
-
-		public void Dispose() { Directory.Delete(dir, true); }
 
 		static readonly byte[] Text = Encoding.ASCII.GetBytes(string.Concat(Enumerable.Repeat("kit texture data ", 200)));
 

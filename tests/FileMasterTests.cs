@@ -9,9 +9,8 @@ using Xunit;
 
 namespace Tests
 {
-	public class FileMasterTests : IDisposable
+	public class FileMasterTests : TempFolder
 	{
-		readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fm" + Guid.NewGuid().ToString("N"))).FullName;
 		readonly string game, data, launch, cwd = Environment.CurrentDirectory;
 		FileMasterForm form;
 
@@ -28,11 +27,11 @@ namespace Tests
 				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), Path.Combine(launch, name));
 		}
 
-		public void Dispose()
+		public override void Dispose()
 		{
 			if (form != null) form.Dispose();
 			Environment.CurrentDirectory = cwd;
-			Directory.Delete(dir, true);
+			base.Dispose();
 		}
 
 		void Start()

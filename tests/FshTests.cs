@@ -9,11 +9,8 @@ using Xunit;
 
 namespace Tests
 {
-	public class FshTests : IDisposable
+	public class FshTests : TempFolder
 	{
-		readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fsh" + Guid.NewGuid().ToString("N"))).FullName;
-
-		public void Dispose() { Directory.Delete(dir, true); }
 
 		static Bitmap Picture(int width, int height)
 		{

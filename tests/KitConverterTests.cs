@@ -7,14 +7,13 @@ using Xunit;
 
 namespace Tests
 {
-	public class KitConverterTests : IDisposable
+	public class KitConverterTests : TempFolder
 	{
-		readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "kc" + Guid.NewGuid().ToString("N"))).FullName;
 		readonly FormKM627 form = new FormKM627();
 
 		public KitConverterTests() { form.Show(); }
 
-		public void Dispose() { form.Dispose(); Directory.Delete(dir, true); }
+		public override void Dispose() { form.Dispose(); base.Dispose(); }
 
 		/// <summary>A blue kit of the given size with one part painted red.</summary>
 		string Kit(int size, Rectangle part)

@@ -8,11 +8,8 @@ using Record = FifaFileLibrary07.Record;
 
 namespace Tests
 {
-	public class LibraryTests : IDisposable
+	public class LibraryTests : TempFolder
 	{
-		readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "lib" + Guid.NewGuid().ToString("N"))).FullName;
-
-		public void Dispose() { Directory.Delete(dir, true); }
 
 		static readonly Stubs.GameFolder.TableSpec Teams = new Stubs.GameFolder.TableSpec { Name = "teams", Keys = new[] { "teamid" }, Floats = new[] { "rating" }, Strings = new[] { "teamname" }, Ints = new[] { "budget", "prestige" }, Max = 10 };
 		static readonly Stubs.GameFolder.TableSpec Players = new Stubs.GameFolder.TableSpec { Name = "players", Keys = new[] { "playerid" }, Strings = new[] { "surname" }, Ints = new[] { "age" } };

@@ -9,6 +9,14 @@ using System.Windows.Forms;
 
 namespace Tests
 {
+	/// <summary>A test's own folder, deleted after it.</summary>
+	public class TempFolder : IDisposable
+	{
+		protected readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "test" + Guid.NewGuid().ToString("N"))).FullName;
+
+		public virtual void Dispose() { Directory.Delete(dir, true); }
+	}
+
 	/// <summary>
 	/// Drives a form as a person would: calls its handlers, reads its fields, and answers the
 	/// modal dialogs a handler opens (a file dialog gets the next name, a message box is closed
