@@ -326,5 +326,15 @@ namespace Tests
 			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Directory.CreateDirectory(path).FullName);
 			s_Set = true;
 		}
+
+		/// <summary>Puts the stand-in converter sx of stubs/ on the PATH.</summary>
+		public static void Sx()
+		{
+			string folder = AppDomain.CurrentDomain.BaseDirectory;
+			while (!File.Exists(Path.Combine(folder, "stubs", "sx", "sx"))) folder = Path.GetDirectoryName(folder);
+			string path = Environment.GetEnvironmentVariable("PATH");
+			if (!path.Contains(Path.Combine(folder, "stubs", "sx")))
+				Environment.SetEnvironmentVariable("PATH", Path.Combine(folder, "stubs", "sx") + ":" + path);
+		}
 	}
 }

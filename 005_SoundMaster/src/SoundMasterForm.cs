@@ -9,6 +9,7 @@ using System.IO;
 using System.Xml;
 
 using FifaFileLibrary07;
+using FileMaster07;
 
 namespace SoundMaster
 {
@@ -1353,7 +1354,7 @@ namespace SoundMaster
 			// 
 			// imageList
 			// 
-			this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+			this.imageList.Images.AddStrip((System.Drawing.Image)(resources.GetObject("imageList.Strip")));
 			this.imageList.TransparentColor = System.Drawing.Color.Transparent;
 			this.imageList.Images.SetKeyName(0, "");
 			this.imageList.Images.SetKeyName(1, "");

@@ -1,0 +1,99 @@
+using System.Collections;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace FifaFileLibrary07
+{
+	/// <summary>
+	/// The programs' messages by number. Questions (below 1000) answer Yes, No or Cancel;
+	/// notices (1000 to 9999) can be switched off with "Do not show again", and then answer OK
+	/// at once until EnableMessages; errors (10000 and above) always show.
+	/// </summary>
+	public class UserMessage
+	{
+		private static Hashtable s_Texts = new Hashtable();
+		private Hashtable m_Disabled = new Hashtable();
+
+		static UserMessage()
+		{
+			string[] texts = {
+				"1", "Save the changes?",
+				"2", "Remove the selected chant sounds from the audio folder?",
+				"3", "Remove the selected chant references?",
+				"4", "Remove the speech of the selected player?",
+				"1000", "The game folder is not in the registry: the default audio folder is used.",
+				"1001", "No sound selected.",
+				"1002", "A sound is being edited already.",
+				"1003", "No reference selected.",
+				"1004", "No player selected.",
+				"1005", "No song selected.",
+				"10000", "The database cannot be opened.",
+				"10001", "The audio archive cannot be opened.",
+				"10002", "chants.bin cannot be read.",
+				"10003", "The speech header archive cannot be opened or written.",
+				"10004", "The speech data archive cannot be opened.",
+				"10005", "File not found or cannot be imported.",
+				"10006", "The song cannot be imported.",
+				"10007", "This file is not a chants patch.",
+				"10008", "This file is not a commentary patch.",
+				"10009", "The player has speech already." };
+			for (int i = 0; i < texts.Length; i += 2)
+				s_Texts[int.Parse(texts[i])] = texts[i + 1];
+		}
+
+		public DialogResult ShowMessage(int id)
+		{
+			return ShowMessage(id, null);
+		}
+
+		public DialogResult ShowMessage(int id, int value)
+		{
+			return ShowMessage(id, value.ToString());
+		}
+
+		/// <summary>Shows the message of an id, with a detail line when given.</summary>
+		public DialogResult ShowMessage(int id, string detail)
+		{
+			if (m_Disabled.Contains(id))
+				return DialogResult.OK;
+			string text = s_Texts.Contains(id) ? (string)s_Texts[id] : "Message " + id;
+			if (detail != null)
+				text += "\r\n" + detail;
+			if (id < 1000)
+				return MessageBox.Show(text, Application.ProductName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+			if (id >= 10000)
+				return MessageBox.Show(text, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+			Form form = new Form();
+			form.Text = Application.ProductName;
+			form.FormBorderStyle = FormBorderStyle.FixedDialog;
+			form.MaximizeBox = form.MinimizeBox = form.ShowInTaskbar = false;
+			form.StartPosition = FormStartPosition.CenterParent;
+			form.ClientSize = new Size(360, 100);
+			Label label = new Label();
+			label.Text = text;
+			label.SetBounds(12, 12, 336, 40);
+			CheckBox hide = new CheckBox();
+			hide.Text = "Do not show again";
+			hide.SetBounds(12, 66, 200, 24);
+			Button ok = new Button();
+			ok.Text = "OK";
+			ok.DialogResult = DialogResult.OK;
+			ok.SetBounds(273, 66, 75, 24);
+			form.AcceptButton = form.CancelButton = ok;
+			form.Controls.AddRange(new Control[] { label, hide, ok });
+			form.ShowDialog();
+			if (hide.Checked)
+				m_Disabled[id] = true;
+			form.Dispose();
+			return DialogResult.OK;
+		}
+
+		/// <summary>True shows again every message switched off.</summary>
+		public void EnableMessages(bool enable)
+		{
+			if (enable)
+				m_Disabled.Clear();
+		}
+	}
+}
