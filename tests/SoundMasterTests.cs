@@ -50,28 +50,241 @@ namespace Tests
 			return list.Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToArray();
 		}
 
+		/// <summary>A WAV of a tone, as the editor or a user would make it.</summary>
+		string Wav(string name)
+		{
+			string asf = Path.Combine(dir, name + ".asf"), wav = Path.Combine(dir, name + ".wav");
+			Stubs.GameFolder.Stream(asf, 600);
+			System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sx", "-wave \"" + asf + "\" \"-=" + wav + "\"") { UseShellExecute = false }).WaitForExit();
+			return wav;
+		}
+
+		static bool IsStream(string path) { return File.ReadAllBytes(path).Take(4).SequenceEqual(new byte[] { (byte)'S', (byte)'C', (byte)'H', (byte)'l' }); }
+
 		[Fact]
-		public void Chants()
+		public void ChantsAreEditedImportedExportedSavedAndPatched()
 		{
 			Start();
 			Ui.Call(form, "menuChants_Click");
-			Assert.Equal(new[] { "team01", "crowd_a" }, Texts(List("listChants")));
+			ListView chants = List("listChants");
+			Assert.Equal(new[] { "team01", "crowd_a" }, Texts(chants));
+			Assert.Equal(new[] { "crowd_a", "team01" }, Box("listSound").Items.Cast<string>().OrderBy(n => n));
+
+			// Export a sound as WAV and as a stream; import a WAV (a refused name, then a new one).
+			Box("listSound").SelectedItem = "team01";
+			Ui.Call(form, "menuExportChantsWav_Click");
+			Ui.Call(form, "menuExportChantsAsf_Click");
+			Assert.True(File.Exists(Path.Combine(export, "team01.wav")) && IsStream(Path.Combine(export, "team01.asf")));
+			Ui.Answer(() => Ui.Call(form, "menuImportChantsWav_Click"), Wav("a name with spaces"));
+			Assert.StartsWith("Cannot import a name with spaces", Assert.Single(Ui.Messages));
+			Ui.Answer(() => Ui.Call(form, "menuImportChantsWav_Click"), Wav("chant2"));
+			Assert.True(IsStream(Path.Combine(audio, "chant2.asf")));
+			Ui.Answer(() => Ui.Call(form, "menuImportChantsAsf_Click"), Path.Combine(export, "team01.asf"), Ui.Click("Yes"));
+
+			// New, cloned and removed references; the new one takes the imported sound.
+			Ui.Call(form, "menuNewReference_Click");
+			Assert.Equal(3, chants.Items.Count);
+			Ui.Call(form, "menuCloneReference_Click");
+			Assert.Equal(4, chants.Items.Count);
+			chants.Items[3].Selected = true;
+			Ui.Answer(() => Ui.Call(form, "menuRemoveReference_Click"));
+			Assert.Equal(3, chants.Items.Count);
+			chants.Items[2].Selected = true;
+			Ui.Field<ComboBox>(form, "comboChantNames").SelectedItem = "chant2";
+			Ui.Call(form, "menuSave_Click");
+
+			Start();
+			Ui.Call(form, "menuChants_Click");
+			chants = List("listChants");
+			Assert.Equal(new[] { "team01", "chant2", "crowd_a" }, Texts(chants).OrderBy(n => n == "crowd_a").ToArray());
+
+			// The external editor changes the sound; the program takes it back into the audio folder.
+			Editor();
+			Box("listSound").SelectedItem = "crowd_a";
+			byte[] before = File.ReadAllBytes(Path.Combine(audio, "crowd_a.asf"));
+			Ui.Call(form, "menuChantsEdit_Click");
+			Wait(() => !File.ReadAllBytes(Path.Combine(audio, "crowd_a.asf")).SequenceEqual(before));
+
+			// A patch of two references and their sounds, then loaded after they are gone.
+			string patch = Path.Combine(dir, "chants.smp");
+			Ui.Answer(() => Ui.Call(form, "menuCreateChantsPatch_Click"), (Action<Form>)(f =>
+			{
+				foreach (ListViewItem item in Ui.Find<ListView>(f, l => true).Items) item.Checked = item.Text != "crowd_a";
+				Ui.Click("Create")(f);
+			}), patch);
+			Box("listSound").SelectedItem = "chant2";
+			Ui.Call(form, "menuChantsRemove_Click");
+			Assert.False(File.Exists(Path.Combine(audio, "chant2.asf")));
+			Ui.Answer(() => Ui.Call(form, "menuLoadChantsPatch_Click"), patch, Ui.Click("Yes to all"));
+			Assert.True(IsStream(Path.Combine(audio, "chant2.asf")));
+			Assert.Equal(3, chants.Items.Count);
+		}
+
+		/// <summary>Puts on the PATH an "audacity" that changes the WAV it is given, as a person editing it would.</summary>
+		void Editor()
+		{
+			string bin = Directory.CreateDirectory(Path.Combine(dir, "bin")).FullName;
+			File.WriteAllText(Path.Combine(bin, "audacity"), "#!/bin/sh\nsleep 1\nsox \"$1\" /tmp/edit.$$.wav vol 0.5 2>/dev/null || ffmpeg -loglevel error -y -i \"$1\" -af volume=0.5 /tmp/edit.$$.wav\nmv /tmp/edit.$$.wav \"$1\"\n");
+			System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "audacity")).WaitForExit();
+			Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+		}
+
+		/// <summary>Lets the program handle its events until the condition holds (10 s at most).</summary>
+		static void Wait(Func<bool> done)
+		{
+			for (int i = 0; i < 200 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+			Assert.True(done());
+		}
+
+		string[] Banks() { return Box("listSpeech").Items.Cast<object>().Select(o => o.ToString()).ToArray(); }
+
+		void Bank(string name)
+		{
+			Box("listSpeech").SelectedIndex = -1;
+			Box("listSpeech").SelectedItem = Box("listSpeech").Items.Cast<object>().First(o => o.ToString().StartsWith(name));
+		}
+
+		byte[] Dat(string bank) { return new FifaBigFile(Path.Combine(audio, "dat_eng.big")).GetArchivedFile(bank + ".dat").GetBytes(); }
+
+		static Action<Form> Player(string name)
+		{
+			return f => { ComboBox c = Ui.Find<ComboBox>(f, x => true); c.SelectedItem = c.Items.Cast<string>().First(p => p.StartsWith(name)); Ui.Click("OK")(f); };
 		}
 
 		[Fact]
-		public void Commentary()
+		public void CommentaryBanksAndSamplesAreEditedImportedExportedAndSaved()
 		{
 			Start();
 			Ui.Call(form, "menuEngComm_Click");
-			Assert.Equal(2, Box("listSpeech").Items.Count);
+			Assert.Equal(new[] { "crowd", "pn00001 Smith, Anna (1)" }, Banks().OrderBy(n => n));
+			Bank("pn00001");
+			Assert.Equal(new[] { "Sample 0", "Sample 1" }, Box("listSound").Items.Cast<string>());
+
+			// Samples: export as WAV, import a changed WAV in its place, edit one.
+			Box("listSound").SelectedIndex = 1;
+			Ui.Call(form, "menuExportSound_Click");
+			string sample = Path.Combine(export, "pn00001_Sample_1.wav");
+			Assert.True(File.Exists(sample));
+			File.Copy(Wav("other"), sample, true);
+			Ui.Call(form, "menuImportSound_Click");
+			Ui.Call(form, "menuSave_Click");
+			byte[] saved = Dat("pn00001");
+			Editor();
+			Bank("pn00001");
+			Box("listSound").SelectedIndex = 0;
+			Ui.Call(form, "menuEditSound_Click");
+			Wait(() => form.Enabled && Ui.Field<string>(Ui.Field<StatusBar>(form, "statusBar"), "Text").EndsWith("Imported"));
+			Ui.Call(form, "menuSave_Click");
+			Assert.NotEqual(saved, Dat("pn00001"));
+
+			// Speech: export a bank, import it under another player's name, clone, search, remove.
+			Bank("pn00001");
+			Ui.Call(form, "menuExportSpeech_Click");
+			File.Move(Path.Combine(export, "pn00001.hdr"), Path.Combine(export, "pn00009.hdr"));
+			File.Move(Path.Combine(export, "pn00001.dat"), Path.Combine(export, "pn00009.dat"));
+			Ui.Answer(() => Ui.Call(form, "menuImportSpeech_Click"), Path.Combine(export, "pn00009.hdr"));
+			Assert.Contains("pn00009 ", Banks());
+			Ui.Call(form, "menuRemoveUnusedPlayers_Click");
+			Assert.DoesNotContain("pn00009 ", Banks());
+			Bank("pn00001");
+			Ui.Answer(() => Ui.Call(form, "menuClonePlayer_Click"), Player("Rossi"));
+			Assert.Contains("pn00002 Rossi, Bruno (2)", Banks());
+			Ui.Answer(() => Ui.Call(form, "menuSearchPlayer_Click"), Player("Smith"));
+			Assert.StartsWith("pn00001", Box("listSpeech").SelectedItem.ToString());
+			Ui.Call(form, "menuSave_Click");
+
+			// A patch of the cloned bank, loaded after it is removed.
+			string patch = Path.Combine(dir, "speech.smp");
+			Ui.Answer(() => Ui.Call(form, "menuCreateCommentaryPatch_Click"), (Action<Form>)(f =>
+			{
+				foreach (ListViewItem item in Ui.Find<ListView>(f, l => true).Items) item.Checked = item.Text.StartsWith("pn00002");
+				Ui.Click("Create")(f);
+			}), patch);
+			Bank("pn00002");
+			Ui.Call(form, "menuRemovePlayer_Click");
+			Assert.DoesNotContain("pn00002 Rossi, Bruno (2)", Banks());
+			Ui.Answer(() => Ui.Call(form, "menuLoadCommentaryPatch_Click"), patch, Ui.Click("Load"));
+			Ui.Call(form, "menuSave_Click");
+
+			Start();
+			Ui.Call(form, "menuEngComm_Click");
+			Assert.Equal(new[] { "crowd", "pn00001 Smith, Anna (1)", "pn00002 Rossi, Bruno (2)" }, Banks().OrderBy(n => n));
+			Assert.Equal(Dat("pn00001"), Dat("pn00002"));
 		}
 
 		[Fact]
-		public void Songs()
+		public void SongsAreShownEditedExportedImportedAndSaved()
 		{
 			Start();
 			Ui.Call(form, "menuSong_Click");
-			Assert.Equal(40, Box("listSound").Items.Count);
+			ListBox songs = Box("listSound");
+			Assert.Equal(40, songs.Items.Count);
+			Ui.Field<TextBox>(form, "textSongInfo1").Text = "typed before a song is chosen";
+			songs.SelectedIndex = 1;
+			Assert.Equal("Title 1", Ui.Field<TextBox>(form, "textSongInfo2").Text);
+			Ui.Field<TextBox>(form, "textSongInfo2").Text = "New title";
+
+			Ui.Call(form, "menuExportSong_Click");
+			Assert.True(File.Exists(Path.Combine(export, "song02.wav")));
+			byte[] before = File.ReadAllBytes(Path.Combine(audio, "song02.sng"));
+			Ui.Answer(() => Ui.Call(form, "menuImportSong_Click"), Wav("other"));
+			Assert.NotEqual(before, File.ReadAllBytes(Path.Combine(audio, "song02.sng")));
+			before = File.ReadAllBytes(Path.Combine(audio, "song02.sng"));
+			Editor();
+			Ui.Call(form, "menuEditSonh_Click");
+			Wait(() => !File.ReadAllBytes(Path.Combine(audio, "song02.sng")).SequenceEqual(before));
+
+			// Closing with unsaved changes asks, and Yes saves the songs too.
+			Ui.Call(form, "menuClose_Click");
+			Start();
+			Ui.Call(form, "menuSong_Click");
+			Box("listSound").SelectedIndex = 1;
+			Assert.Equal("New title", Ui.Field<TextBox>(form, "textSongInfo2").Text);
+		}
+
+		[Fact]
+		public void StartsOnAFreshMachineWithOptionsHelpAndAbout()
+		{
+			Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\EA SPORTS", false);
+			Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Fifa Master", false);
+			string notice = null;
+			Ui.Answer(Start, (Action<Form>)(f => { notice = Ui.Find<Label>(f, l => true).Text; Ui.Click("OK")(f); }));
+			Assert.Equal("The game folder is not in the registry: the default audio folder is used.", notice);
+			Assert.NotNull(Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Fifa Master\Sound Master 07").GetValue("ExportFolder"));
+
+			// The audio folder and the export folder are chosen; the export folder is kept.
+			Ui.Answer(() => Ui.Call(form, "buttonBrowse_Click"), audio);
+			Ui.Answer(() => Ui.Call(form, "menuTempFolder_Click"), export);
+			Assert.Equal(export, Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Fifa Master\Sound Master 07").GetValue("ExportFolder"));
+			Ui.Call(form, "menuChants_Click");
+			Assert.Equal(2, List("listChants").Items.Count);
+
+			// A notice switched off answers at once, until all messages are enabled again.
+			Box("listSound").SelectedIndex = -1;
+			Ui.Answer(() => Ui.Call(form, "menuExportChantsWav_Click"), (Action<Form>)(f => { Ui.Find<CheckBox>(f, c => true).Checked = true; Ui.Click("OK")(f); }));
+			Ui.Answer(() => Ui.Call(form, "menuExportChantsWav_Click"), (Action<Form>)(f => Ui.Click("OK")(f)));
+			Ui.Call(form, "menuEnableAllMessages_Click");
+			bool shown = false;
+			Ui.Answer(() => Ui.Call(form, "menuExportChantsWav_Click"), (Action<Form>)(f => { shown = true; Ui.Click("OK")(f); }));
+			Assert.True(shown);
+			Ui.Call(form, "menuClose_Click");
+			Ui.Call(form, "menuUseCep_Click");
+			Ui.Answer(() => Ui.Call(form, "menuChants_Click"));
+			Assert.Contains("The database cannot be opened.", Ui.Messages);
+
+			string log = Path.Combine(dir, "viewer.log"), viewer = Path.Combine(dir, "viewer.sh");
+			File.WriteAllText(viewer, "#!/bin/sh\necho \"$1\" > " + log + "\n");
+			System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+			Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SoundMaster07.htm"), Path.Combine(Ui.Field<string>(form, "LaunchDir"), "SoundMaster07.htm"));
+			Ui.Call(form, "menuHelpFile_Click");
+			for (int i = 0; i < 50 && !File.Exists(log); i++) System.Threading.Thread.Sleep(100);
+			Assert.EndsWith("SoundMaster07.htm", File.ReadAllText(log).Trim());
+			Ui.Answer(() => Ui.Call(form, "menuAbout_Click"), (Action<Form>)(f =>
+			{
+				Assert.Equal("Release 7.2", ((AboutForm)f).labelRelease.Text);
+				Ui.Click("OK")(f);
+			}));
 		}
 	}
 }

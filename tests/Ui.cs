@@ -32,19 +32,20 @@ namespace Tests
 			Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
 		}
 
-		static bool s_Answering;
+		// How deep Answer calls are nested; only the innermost answers.
+		static int s_Depth;
 
 		/// <summary>Calls a method or handler; outside Answer, the message boxes it shows are closed too.</summary>
 		public static void Call(object target, string method, params object[] args)
 		{
-			if (!s_Answering)
+			if (s_Depth == 0)
 			{
 				Answer(() => Call(target, method, args));
 				return;
 			}
 			MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
 			try { m.Invoke(target, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : args); }
-			catch (TargetInvocationException e) { throw e.InnerException; }
+			catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
 		}
 
 		/// <summary>A field's value, or a property's.</summary>
@@ -70,9 +71,11 @@ namespace Tests
 			// Forms open already belong to an outer answer.
 			List<Form> answering = Application.OpenForms.Cast<Form>().ToList();
 			Messages.Clear();
+			int depth = ++s_Depth;
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += (s, e) =>
 			{
+				if (depth != s_Depth) return;
 				foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
 				{
 					if (!f.Modal || !f.Visible) continue;
@@ -82,7 +85,13 @@ namespace Tests
 						Messages.Add(text == null ? f.Text : (string)text.GetValue(f));
 						f.BeginInvoke((Action)f.AcceptButton.PerformClick);
 					}
-					else if (queue.Count == 0 || answering.Contains(f)) continue;
+					else if (answering.Contains(f)) continue;
+					else if (queue.Count == 0)
+					{
+						// A dialog the test gave no answer for is cancelled, so that a failing test ends.
+						Button cancel = f.CancelButton as Button ?? f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Cancel");
+						if (cancel != null) { answering.Add(f); f.BeginInvoke((Action)(() => { cancel.PerformClick(); answering.Remove(f); })); }
+					}
 					else if (f.GetType().Name == "DialogForm")
 					{
 						string name = (string)queue.Dequeue();
@@ -102,10 +111,8 @@ namespace Tests
 				}
 			};
 			timer.Start();
-			bool outer = s_Answering;
-			s_Answering = true;
 			try { action(); }
-			finally { timer.Dispose(); s_Answering = outer; }
+			finally { timer.Dispose(); s_Depth--; }
 		}
 
 		/// <summary>An answer that clicks the button of a dialog with that text.</summary>

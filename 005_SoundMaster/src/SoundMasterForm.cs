@@ -1837,6 +1837,10 @@ namespace SoundMaster
 					case 2:
 						this.SaveCommentary();
 						return true;
+
+					case 3:
+						this.SaveSongs();
+						return true;
 					
 					default:
 						return true;
@@ -2284,8 +2288,9 @@ namespace SoundMaster
 			m_DatBig.Sort();
 			m_DatBig.Save();
 			// The archives are reopened after the save so that m_HdrBig and m_DatBig refer to the
-			// files now on disk.
+			// files now on disk, and the headers are read again from them so later edits land.
 			this.OpenCommentaryBig();
+			this.OpenCommentaryDatabase();
 			statusBar.Text = "Ready";
 		}
 
@@ -2631,6 +2636,8 @@ namespace SoundMaster
 						// replaced for them.
 						if (!existingFileName)
 						{
+							// The new header is bound to its entry in the archive, not to the file it came from.
+							commentaryHeader.theFifaFile = m_HdrBig.GetArchivedFile(baseName + ".hdr");
 							this.SetPlayerName(commentaryHeader);
 							listSpeech.Items.Add(commentaryHeader);
 							m_CommentaryHeaders.Add(commentaryHeader);
@@ -3226,8 +3233,9 @@ namespace SoundMaster
 			m_ChantHeader = new ChantHeader();
 			m_ChantHeaders.Add(m_ChantHeader);
 			ListViewItem item = this.CHToItem(m_ChantHeader);
-			item.Selected = true;
 			listChants.Items.Add(item);
+			// Selected after the item is in the list: Mono cannot select an item outside a list.
+			item.Selected = true;
 			listChants.TopItem = item;
 			statusBar.Text = "New reference created - Ready";
 		}
@@ -3254,8 +3262,9 @@ namespace SoundMaster
 			m_ChantHeader = new ChantHeader(m_ChantHeader);
 			m_ChantHeaders.Add(m_ChantHeader);
 			ListViewItem item = this.CHToItem(m_ChantHeader);
-			item.Selected = true;
 			listChants.Items.Add(item);
+			// Selected after the item is in the list: Mono cannot select an item outside a list.
+			item.Selected = true;
 			listChants.TopItem = item;
 			statusBar.Text = "Reference cloned - Ready";
 		}
@@ -3727,7 +3736,12 @@ namespace SoundMaster
 						case 1:
 							string asfName = this.ConvertWavToAsf(m_EditFileName);
 							if (asfName !=null)
+							{
+								// The edited chant goes back into the audio folder.
+								File.Copy(asfName, m_AudioFolder + "\\" + Path.GetFileName(asfName), true);
+								File.Delete(asfName);
 								statusBar.Text = m_EditFileName+" Imported";
+							}
 							else
 								statusBar.Text = "Failed to convert "+m_EditFileName;
 							break;
@@ -3994,17 +4008,20 @@ namespace SoundMaster
 
 		private void textSongInfo1_TextChanged(object sender, System.EventArgs e)
 		{
-			m_SongHeader.Info1 = this.textSongInfo1.Text;
+			// Nothing to change before a song is selected.
+			if (m_SongHeader != null) m_SongHeader.Info1 = this.textSongInfo1.Text;
 		}
 
 		private void textSongInfo2_TextChanged(object sender, System.EventArgs e)
 		{
-			m_SongHeader.Info2 = this.textSongInfo2.Text;
+			// Nothing to change before a song is selected.
+			if (m_SongHeader != null) m_SongHeader.Info2 = this.textSongInfo2.Text;
 		}
 
 		private void textSongInfo3_TextChanged(object sender, System.EventArgs e)
 		{
-			m_SongHeader.Info3 = this.textSongInfo3.Text;
+			// Nothing to change before a song is selected.
+			if (m_SongHeader != null) m_SongHeader.Info3 = this.textSongInfo3.Text;
 		}
 
 		private void menuImportChantsAsf_Click(object sender, System.EventArgs e)
@@ -4244,7 +4261,8 @@ namespace SoundMaster
 			// The first two letters of the culture name select the help folder. For example,
 			// "it-IT" gives "<launch dir>\it\SoundMaster07.htm", with the bare name as the
 			// fallback.
-			string lang= cul.Name.Substring(0,2);
+			// The culture name may be empty (no locales installed).
+			string lang= cul.Name.Substring(0,Math.Min(2,cul.Name.Length));
 			string helpDir = m_LaunchDir+"\\"+lang;
 			if (Directory.Exists(helpDir))
 			{
@@ -4255,7 +4273,7 @@ namespace SoundMaster
 					return;
 				}
 			}
-			System.Windows.Forms.Help.ShowHelp(this, "SoundMaster07.htm");
+			System.Windows.Forms.Help.ShowHelp(this, Path.Combine(m_LaunchDir, "SoundMaster07.htm"));
 				
 		}
 
