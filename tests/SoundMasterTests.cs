@@ -91,12 +91,19 @@ namespace Tests
 			Assert.Equal(3, chants.Items.Count);
 			chants.Items[2].Selected = true;
 			Ui.Field<ComboBox>(form, "comboChantNames").SelectedItem = "chant2";
+			Ui.Field<ComboBox>(form, "comboChantType").SelectedIndex = 3;
+			Ui.Field<ComboBox>(form, "comboIdentifier").SelectedItem = "First League";
+			Assert.Equal(new[] { "chant2", "4", "7" }, Enumerable.Range(0, 3).Select(c => chants.Items[2].SubItems[c].Text));
+			Ui.Call(form, "listChants_ColumnClick", null, new ColumnClickEventArgs(0));
+			Assert.Equal(new[] { "chant2", "crowd_a", "team01" }, Texts(chants));
 			Ui.Call(form, "menuSave_Click");
 
 			Start();
 			Ui.Call(form, "menuChants_Click");
 			chants = List("listChants");
-			Assert.Equal(new[] { "team01", "chant2", "crowd_a" }, Texts(chants).OrderBy(n => n == "crowd_a").ToArray());
+			// Saved grouped by type: team, region, league.
+			Assert.Equal(new[] { "team01", "crowd_a", "chant2" }, Texts(chants));
+			Assert.Equal("7", chants.Items[2].SubItems[2].Text);
 
 			// The external editor changes the sound; the program takes it back into the audio folder.
 			Editor();
