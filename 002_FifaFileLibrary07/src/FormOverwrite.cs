@@ -7,30 +7,45 @@ namespace FifaFileLibrary07
 	/// Asks whether an existing file is overwritten. The answer is the dialog result: Yes, No,
 	/// OK for yes to all, Ignore for no to all, Cancel.
 	/// </summary>
-	public class FormOverwrite : Form
+	public class FormOverwrite : QuestionForm
 	{
 		public FormOverwrite(string fileName)
+			: base("Overwrite", fileName + " already exists. Overwrite it?",
+				new string[] { "Yes", "Yes to all", "No", "No to all", "Cancel" },
+				new DialogResult[] { DialogResult.Yes, DialogResult.OK, DialogResult.No, DialogResult.Ignore, DialogResult.Cancel })
 		{
-			Text = "Overwrite";
+		}
+	}
+
+	/// <summary>A message with a row of buttons, each closing the dialog with its result.</summary>
+	public class QuestionForm : Form
+	{
+		public QuestionForm(string caption, string message, string[] texts, DialogResult[] results)
+		{
+			Text = caption;
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = MinimizeBox = ShowInTaskbar = false;
 			StartPosition = FormStartPosition.CenterParent;
-			ClientSize = new Size(420, 90);
+			ClientSize = new Size(WidthFor(texts.Length), 100);
 			Label label = new Label();
-			label.Text = fileName + " already exists. Overwrite it?";
-			label.SetBounds(12, 12, 396, 32);
+			label.Text = message;
+			label.SetBounds(12, 12, ClientSize.Width - 24, 48);
 			Controls.Add(label);
-			string[] texts = { "Yes", "Yes to all", "No", "No to all", "Cancel" };
-			DialogResult[] results = { DialogResult.Yes, DialogResult.OK, DialogResult.No, DialogResult.Ignore, DialogResult.Cancel };
 			for (int i = 0; i < texts.Length; i++)
 			{
 				Button button = new Button();
 				button.Text = texts[i];
 				button.DialogResult = results[i];
-				button.SetBounds(12 + i * 80, 54, 75, 25);
+				button.SetBounds(ClientSize.Width - 87 - 81 * (texts.Length - 1 - i), 66, 75, 24);
 				Controls.Add(button);
-				if (results[i] == DialogResult.Cancel) CancelButton = button;
+				if (results[i] == DialogResult.Cancel || texts.Length == 1) CancelButton = button;
 			}
+		}
+
+		// Room for the buttons, and at least 360 pixels.
+		private static int WidthFor(int buttons)
+		{
+			return System.Math.Max(360, 12 + 81 * buttons);
 		}
 	}
 }

@@ -1,5 +1,4 @@
 using System.Collections;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace FifaFileLibrary07
@@ -64,24 +63,11 @@ namespace FifaFileLibrary07
 			if (id >= 10000)
 				return MessageBox.Show(text, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-			Form form = new Form();
-			form.Text = Application.ProductName;
-			form.FormBorderStyle = FormBorderStyle.FixedDialog;
-			form.MaximizeBox = form.MinimizeBox = form.ShowInTaskbar = false;
-			form.StartPosition = FormStartPosition.CenterParent;
-			form.ClientSize = new Size(360, 100);
-			Label label = new Label();
-			label.Text = text;
-			label.SetBounds(12, 12, 336, 40);
+			QuestionForm form = new QuestionForm(Application.ProductName, text, new string[] { "OK" }, new DialogResult[] { DialogResult.OK });
 			CheckBox hide = new CheckBox();
 			hide.Text = "Do not show again";
 			hide.SetBounds(12, 66, 200, 24);
-			Button ok = new Button();
-			ok.Text = "OK";
-			ok.DialogResult = DialogResult.OK;
-			ok.SetBounds(273, 66, 75, 24);
-			form.AcceptButton = form.CancelButton = ok;
-			form.Controls.AddRange(new Control[] { label, hide, ok });
+			form.Controls.Add(hide);
 			form.ShowDialog();
 			if (hide.Checked)
 				m_Disabled[id] = true;

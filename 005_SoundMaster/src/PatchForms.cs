@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using FifaFileLibrary07;
 
 namespace SoundMaster
 {
@@ -76,29 +77,12 @@ namespace SoundMaster
 	}
 
 	/// <summary>Asks whether a save goes on: Yes for all that follows, No to stop, Ignore for this one.</summary>
-	public class AskContinueForm : Form
+	public class AskContinueForm : QuestionForm
 	{
 		public AskContinueForm(string message)
+			: base("Sound Master 07", message, new string[] { "Yes to all", "Continue", "No" },
+				new DialogResult[] { DialogResult.Yes, DialogResult.Ignore, DialogResult.No })
 		{
-			Text = "Sound Master 07";
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			MaximizeBox = MinimizeBox = ShowInTaskbar = false;
-			StartPosition = FormStartPosition.CenterParent;
-			ClientSize = new Size(420, 110);
-			Label label = new Label();
-			label.Text = message;
-			label.SetBounds(12, 12, 396, 54);
-			Controls.Add(label);
-			string[] texts = { "Yes to all", "Continue", "No" };
-			DialogResult[] results = { DialogResult.Yes, DialogResult.Ignore, DialogResult.No };
-			for (int i = 0; i < texts.Length; i++)
-			{
-				Button button = new Button();
-				button.Text = texts[i];
-				button.DialogResult = results[i];
-				button.SetBounds(171 + i * 81, 76, 75, 24);
-				Controls.Add(button);
-			}
 		}
 	}
 
