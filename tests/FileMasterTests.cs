@@ -70,7 +70,7 @@ namespace Tests
 		[Fact]
 		public void StartsOnAFreshMachineAndOnTheGameFolder()
 		{
-			Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\EA SPORTS", false);
+			Registry.LocalMachine.DeleteSubKeyTree(Stubs.GameFolder.InstallKey, false);
 			Start();
 			Assert.Equal(launch, Tree.Nodes[0].Text);
 			Assert.Equal(1, Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Fifa Master\File Master 07").GetValue("AutoHash"));

@@ -252,7 +252,7 @@ namespace Tests
 		[Fact]
 		public void StartsOnAFreshMachineWithOptionsHelpAndAbout()
 		{
-			Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\EA SPORTS", false);
+			Registry.LocalMachine.DeleteSubKeyTree(Stubs.GameFolder.InstallKey, false);
 			Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Fifa Master", false);
 			string notice = null;
 			Ui.Answer(Start, (Action<Form>)(f => { notice = Ui.Find<Label>(f, l => true).Text; Ui.Click("OK")(f); }));

@@ -212,10 +212,13 @@ namespace Stubs
 			big.Save();
 		}
 
+		/// <summary>The registry key (under HKLM) that the programs read the install folder from.</summary>
+		public const string InstallKey = @"SOFTWARE\EA SPORTS\FIFA 07";
+
 		/// <summary>The install-folder registry value the programs read.</summary>
 		public static void SetInstallDir(string root)
 		{
-			Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\EA SPORTS\FIFA 07").SetValue("Install Dir", root);
+			Microsoft.Win32.Registry.LocalMachine.CreateSubKey(InstallKey).SetValue("Install Dir", root);
 		}
 
 		/// <summary>Makes the game folder at the given path (./game by default) and registers it.</summary>
