@@ -9,10 +9,9 @@ using Xunit;
 
 namespace Tests
 {
-	public class FileMasterTests : TempFolder
+	public class FileMasterTests : ProgramTest<FileMasterForm>
 	{
-		readonly string game, data, launch, cwd = Environment.CurrentDirectory;
-		FileMasterForm form;
+		readonly string game, data, launch;
 
 		public FileMasterTests()
 		{
@@ -27,20 +26,7 @@ namespace Tests
 				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), Path.Combine(launch, name));
 		}
 
-		public override void Dispose()
-		{
-			if (form != null) form.Dispose();
-			Environment.CurrentDirectory = cwd;
-			base.Dispose();
-		}
-
-		void Start()
-		{
-			if (form != null) form.Dispose();
-			Environment.CurrentDirectory = launch;
-			form = new FileMasterForm();
-			form.Show();
-		}
+		void Start() { Start(launch); }
 
 		TreeView Tree { get { return Ui.Field<TreeView>(form, "treeDir"); } }
 		ListView Files { get { return Ui.Field<ListView>(form, "listBig"); } }

@@ -9,10 +9,9 @@ using Xunit;
 
 namespace Tests
 {
-	public class SoundMasterTests : TempFolder
+	public class SoundMasterTests : ProgramTest<SoundMasterForm>
 	{
-		readonly string game, audio, export, cwd = Environment.CurrentDirectory;
-		SoundMasterForm form;
+		readonly string game, audio, export;
 
 		public SoundMasterTests()
 		{
@@ -27,20 +26,7 @@ namespace Tests
 			Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Fifa Master\Sound Master 07").SetValue("ExportFolder", export);
 		}
 
-		public override void Dispose()
-		{
-			if (form != null) form.Dispose();
-			Environment.CurrentDirectory = cwd;
-			base.Dispose();
-		}
-
-		void Start()
-		{
-			if (form != null) form.Dispose();
-			Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(dir, "launch")).FullName;
-			form = new SoundMasterForm();
-			form.Show();
-		}
+		void Start() { Start(Directory.CreateDirectory(Path.Combine(dir, "launch")).FullName); }
 
 		ListView List(string name) { return Ui.Field<ListView>(form, name); }
 		ListBox Box(string name) { return Ui.Field<ListBox>(form, name); }

@@ -17,6 +17,29 @@ namespace Tests
 		public virtual void Dispose() { Directory.Delete(dir, true); }
 	}
 
+	/// <summary>A test of a program's main window, started from a launch folder as the README does.</summary>
+	public class ProgramTest<T> : TempFolder where T : Form, new()
+	{
+		protected T form;
+		readonly string cwd = Environment.CurrentDirectory;
+
+		/// <summary>Starts the program anew (the window before is closed), the current folder being the launch folder.</summary>
+		protected void Start(string launch)
+		{
+			if (form != null) form.Dispose();
+			Environment.CurrentDirectory = launch;
+			form = new T();
+			form.Show();
+		}
+
+		public override void Dispose()
+		{
+			if (form != null) form.Dispose();
+			Environment.CurrentDirectory = cwd;
+			base.Dispose();
+		}
+	}
+
 	/// <summary>
 	/// Drives a form as a person would: calls its handlers, reads its fields, and answers the
 	/// modal dialogs a handler opens (a file dialog gets the next name, a message box is closed

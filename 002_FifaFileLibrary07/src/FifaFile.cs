@@ -102,8 +102,7 @@ namespace FifaFileLibrary07
 			if (m_Stored == null || this is FifaBigFile || Compression.IsCompressed(m_Stored) != m_IsToCompress)
 			{
 				byte[] content = GetBytes();
-				bool isToCompress = m_IsToCompress;
-				SetStored(isToCompress ? Compression.Compress(content) : content);
+				SetStored(m_IsToCompress ? Compression.Compress(content) : content);
 				m_Content = content;
 			}
 			return m_Stored;
