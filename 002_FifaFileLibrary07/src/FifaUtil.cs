@@ -222,8 +222,3 @@ namespace FifaFileLibrary07
 		}
 	}
 }
-
-namespace FifaLibrary
-{
-	// Another name of this library, imported by CreationMaster07.
-}

@@ -33,6 +33,8 @@ namespace FifaFileLibrary07
 		private ArrayList m_Images = new ArrayList();
 
 		public int NImages { get { return m_Images.Count; } }
+		/// <summary>The file the container was read from and is saved to.</summary>
+		public string FileName { get { return m_FileName; } }
 
 		public Fsh(string fileName)
 		{
