@@ -6,7 +6,7 @@ namespace CreationMaster07
 {
     public partial class PlayerForm : Form
     {
-        private static Color[] c_AccPalette =
+        private Color[] c_AccPalette =
         {
             Color.White, 
             Color.Black, 

@@ -697,7 +697,7 @@ namespace CreationMaster07
             // 
             // imageStars
             // 
-            this.imageStars.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageStars.ImageStream")));
+            this.imageStars.Images.AddStrip((System.Drawing.Image)(resources.GetObject("imageStars.Strip")));
             this.imageStars.TransparentColor = System.Drawing.Color.Transparent;
             this.imageStars.Images.SetKeyName(0, "");
             this.imageStars.Images.SetKeyName(1, "");
@@ -2280,7 +2280,7 @@ namespace CreationMaster07
             // 
             // imageCollars
             // 
-            this.imageCollars.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageCollars.ImageStream")));
+            this.imageCollars.Images.AddStrip((System.Drawing.Image)(resources.GetObject("imageCollars.Strip")));
             this.imageCollars.TransparentColor = System.Drawing.Color.Transparent;
             this.imageCollars.Images.SetKeyName(0, "colletto id 1 piccolo.bmp");
             this.imageCollars.Images.SetKeyName(1, "colletto id 2 piccolo.bmp");
