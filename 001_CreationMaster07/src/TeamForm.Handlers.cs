@@ -84,7 +84,10 @@ namespace CreationMaster07
 			if (!m_ChangeNumberFlag || comboRosterNumber.SelectedIndex <= 0 || m_CurrentTeamPlayer == null)
 				return;
 			m_CurrentTeamPlayer.m_jerseynumber = int.Parse((string)comboRosterNumber.SelectedItem);
-			InitListViewTeamPlayers(m_CurrentTeam.m_Roster);
+			if (listViewTeamPlayers.SelectedItems.Count > 0)
+				listViewTeamPlayers.SelectedItems[0].Text = FifaUtil.PadBlanks(m_CurrentTeamPlayer.m_jerseynumber.ToString(), 2);
+			// The new number becomes item 0 among the free ones.
+			listViewTeamPlayers_SelectedIndexChanged(sender, e);
 		}
 
 		private void numericRosterYear_ValueChanged(object sender, EventArgs e)

@@ -1,0 +1,104 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CreationMaster07;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>The database editor started on a game folder, its team and player panes driven through their controls.</summary>
+	public class CreationMasterTests : ProgramTest<CM07>
+	{
+		readonly string game;
+
+		public CreationMasterTests()
+		{
+			Game.Registry();
+			game = Path.Combine(dir, "game");
+			Stubs.GameFolder.Make(game);
+			Stubs.GameFolder.MakeDatabase(game);
+			Stubs.GameFolder.SetInstallDir(game);
+			Start(dir);
+		}
+
+		TreeView Tree { get { return Ui.Field<TreeView>(form, "treeItems"); } }
+		TeamForm Teams { get { return Ui.Field<TeamForm>(form, "m_TeamForm"); } }
+		PlayerForm Players { get { return Ui.Field<PlayerForm>(form, "m_PlayerForm"); } }
+		T TeamControl<T>(string name) { return Ui.Field<T>(Teams, name); }
+		T PlayerControl<T>(string name) { return Ui.Field<T>(Players, name); }
+
+		void Show(TabControl tabs, string page)
+		{
+			tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(p => p.Name == page);
+			Application.DoEvents();
+		}
+
+		[Fact]
+		public void EditTeamAndPlayerSaveAndReload()
+		{
+			Assert.Equal(new[] { "Red Team", "Blue Team", "Northland" }, Tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+			Assert.True(Teams.Visible);
+			TabControl tabs = TeamControl<TabControl>("tabEditTeam");
+			TeamControl<TextBox>("textStandardTeamName").Text = "Crimson";
+			Assert.Equal("Crimson", Tree.SelectedNode.Text);
+			TeamControl<NumericUpDown>("numericInitialBudget").Value = 5000;
+			foreach (string page in new[] { "pageTeamRoster", "pageTeamFormation", "pageTeamKits", "pageTeamAssets", "pageTeamGeneric" })
+				Show(tabs, page);
+
+			// A player from the roster, renamed; the tree follows.
+			Show(tabs, "pageTeamRoster");
+			ListView roster = TeamControl<ListView>("listViewTeamPlayers");
+			roster.Items[0].Selected = true;
+			Ui.Call(Teams, "listViewTeamPlayers_DoubleClick");
+			Assert.True(Players.Visible);
+			PlayerControl<TextBox>("textSurname").Text = "Smythe";
+			Assert.Equal("Smythe Anna", Tree.SelectedNode.Text);
+			Show(PlayerControl<TabControl>("tabEditPlayer"), "pagePlayerAttributes");
+			PlayerControl<TrackBar>("trackAcceleration").Value = 88;
+			// And back to a team he plays for.
+			Ui.Call(Players, "listViewPlayingTeams_DoubleClick");
+
+			Ui.Call(form, "menuSave_Click");
+			Ui.Answer(() => Start(dir));
+			Assert.Equal("Crimson", Tree.Nodes[0].Nodes[0].Text);
+			Team red = CM07.m_TeamList.SearchTeam(1);
+			Assert.Equal(5000, red.m_initialtransferbudget);
+			Player anna = CM07.m_PlayerList.SearchPlayer(1);
+			Assert.Equal("Smythe", anna.m_surname);
+			Assert.Equal(88, anna.m_acceleration);
+		}
+
+		[Fact]
+		public void RosterTransfersAndTheFormationTakers()
+		{
+			Team red = CM07.m_TeamList.SearchTeam(1), blue = CM07.m_TeamList.SearchTeam(2);
+			TabControl tabs = TeamControl<TabControl>("tabEditTeam");
+			Show(tabs, "pageTeamRoster");
+			ComboBox filter = TeamControl<ComboBox>("comboPlayerFilterType");
+			filter.SelectedIndex = 0;
+			TeamControl<ComboBox>("comboPlayerFilterByTeam").SelectedItem = blue;
+			ListView available = TeamControl<ListView>("listViewPlayersAvailable");
+			available.Items.Cast<ListViewItem>().First(i => ((Player)i.Tag).m_playerid == 2).Selected = true;
+			Ui.Call(Teams, "buttonTransferFrom_Click");
+			Assert.True(CM07.m_PlayerList.SearchPlayer(2).IsPlayingFor(red));
+			Assert.False(CM07.m_PlayerList.SearchPlayer(2).IsPlayingFor(blue));
+
+			foreach (ListViewItem item in TeamControl<ListView>("listViewTeamPlayers").Items)
+				item.Selected = ((TeamPlayer)item.Tag).m_playerid == 3;
+			ComboBox number = TeamControl<ComboBox>("comboRosterNumber");
+			number.SelectedItem = "23";
+			Assert.Equal(23, red.m_Roster.Cast<TeamPlayer>().First(tp => tp.m_playerid == 3).m_jerseynumber);
+			Assert.DoesNotContain("23", red.m_Roster.GetFreeNumbers());
+			Ui.Call(Teams, "buttonRosterLetFree_Click");
+			Assert.Empty(CM07.m_PlayerList.SearchPlayer(3).m_PlayingForTeams);
+
+			Show(tabs, "pageTeamFormation");
+			TeamControl<ComboBox>("comboTeamFormation").SelectedIndex = 1;
+			Assert.Equal("4-3-3", red.m_Formation.ToString());
+			Label bruno = Ui.Find<Label>(Teams, l => l.Name.StartsWith("labelPos") && l.Tag is TeamPlayer && ((TeamPlayer)l.Tag).m_playerid == 2);
+			Ui.SetField(Teams, "m_DraggedLabel", bruno);
+			Ui.Call(Teams, "labelSpecial_DragDrop", TeamControl<Label>("labelPenalty"), null);
+			Assert.Equal(2, red.m_penaltytakerid);
+		}
+	}
+}
