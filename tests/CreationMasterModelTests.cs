@@ -141,6 +141,15 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AFolderWithoutDatabaseGivesItsMessage()
+		{
+			Ui.Messages.Clear();
+			Ui.Answer(() => Assert.False(CM07.LoadGameFolder(Path.Combine(dir, "empty"))));
+			Assert.Contains("The database cannot be opened.", Ui.Messages);
+			Assert.Equal(game, CM07.m_GameDir);
+		}
+
+		[Fact]
 		public void NewIdsTakeTheLowestFreeInTheirRange()
 		{
 			Assert.Equal(120000, CM07.m_TeamList.AddNewEmptyTeam().m_teamid);
