@@ -208,7 +208,12 @@ namespace CreationMaster07
 
 		public static Bitmap GetBmpFromZdata(string fileName, int index)
 		{
-			Bitmap[] bitmaps = GetBmpsFromZdata(fileName);
+			return ImageAt(GetBmpsFromZdata(fileName), index);
+		}
+
+		// One image of a file's images, or null when there is no such image.
+		private static Bitmap ImageAt(Bitmap[] bitmaps, int index)
+		{
 			return (bitmaps == null || index >= bitmaps.Length) ? null : bitmaps[index];
 		}
 
@@ -270,8 +275,7 @@ namespace CreationMaster07
 		public static Bitmap GetBmpFromGui(string bigPath, int index)
 		{
 			FifaFile file = GetGuiFsh(bigPath);
-			Bitmap[] bitmaps = file == null ? null : GetBitmaps(file.GetBytes());
-			return (bitmaps == null || index >= bitmaps.Length) ? null : bitmaps[index];
+			return ImageAt(file == null ? null : GetBitmaps(file.GetBytes()), index);
 		}
 
 		// The pattern's base name with the id; a mini kit's ("j") takes five digits.

@@ -46,7 +46,7 @@ namespace CreationMaster07
 			Controls.Add(cancel);
 			AcceptButton = ok;
 			CancelButton = cancel;
-			ClientSize = new Size(16 + System.Math.Max(perRow, 1) * (side + 4), 48 + rows * (side + 4));
+			ClientSize = new Size(16 + perRow * (side + 4), 48 + rows * (side + 4));
 			Select(m_SelectedIndex);
 		}
 
