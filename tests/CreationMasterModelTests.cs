@@ -1,8 +1,10 @@
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using CreationMaster07;
 using FifaFileLibrary07;
+using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 
 namespace Tests
@@ -185,6 +187,74 @@ namespace Tests
 			Assert.Equal(97, free.Length);
 			Assert.Equal("2", free[0]);
 			Assert.DoesNotContain("9", free);
+		}
+
+		// A patch of the Red Team (under another name unless keepTeamName), its two players under
+		// other surnames, and its game logo, zipped as the loader reads it.
+		string MakePatch(bool keepTeamName)
+		{
+			string files = Path.Combine(dir, "patch" + keepTeamName);
+			DataSet fifa = new DataSet(), lang = new DataSet();
+			foreach (int t in new[] { TI.teams, TI.teamwrite, TI.teamplayerlinks, TI.teamkits })
+				fifa.Tables.Add(CM07.m_FifaDbFile.Table[t].ConvertToDataTable(new[] { 1 }));
+			fifa.Tables.Add(CM07.m_FifaDbFile.Table[TI.players].ConvertToDataTable(new[] { 1, 3 }));
+			lang.Tables.Add(CM07.m_LangDbFile.Table[TI.lang].ConvertToDataTable());
+			foreach (DataSet set in new[] { fifa, lang })
+				foreach (DataTable table in set.Tables)
+					foreach (DataRow row in table.Rows)
+						foreach (DataColumn column in table.Columns)
+							if (row[column] is string)
+								row[column] = ((string)row[column]).Replace("Red Team", keepTeamName ? "Red Team" : "Green Team")
+									.Replace("Smith", "Stone").Replace("Jones", "Moss");
+			CM07.ExportFileFromZdata(Team.GameLogoFileName(1), files);
+			fifa.WriteXml(Path.Combine(files, "fifa.xml"), XmlWriteMode.WriteSchema);
+			lang.WriteXml(Path.Combine(files, "language.xml"), XmlWriteMode.WriteSchema);
+			string zip = files + ".zip";
+			new FastZip().CreateZip(zip, files, false, "");
+			return zip;
+		}
+
+		static string[] RosterNames(Team team)
+		{
+			return team.m_Roster.Cast<TeamPlayer>().Select(tp => tp.m_Player.ToString()).OrderBy(n => n).ToArray();
+		}
+
+		[Fact]
+		public void PatchAddsATeamWithItsPlayers()
+		{
+			CM07.m_PatchLoaderForm = new PatchLoaderForm();
+			Assert.True(CM07.m_PatchLoaderForm.LoadPatch(MakePatch(false)));
+			CM07.m_PatchLoaderForm.ImportPatch();
+			Reload();
+			Team green = CM07.m_TeamList.FitTeam("Green Team", 0);
+			Assert.True(green.m_teamid >= 120000);
+			Assert.Equal(new[] { "Moss Carl", "Stone Anna" }, RosterNames(green));
+			Assert.True(green.m_Roster.Cast<TeamPlayer>().All(tp => tp.m_playerid >= 200000));
+			Assert.Equal("Stone Anna", green.m_PlayerCaptain.ToString());
+			Assert.Equal("North Park", green.m_Stadium.ToString());
+			Assert.True(green.m_IsKitUsed[0] && green.m_IsKitUsed[1]);
+			Assert.NotNull(CM07.GetBmpFromZdata(Team.GameLogoFileName(green.m_teamid), 0));
+			Assert.Equal(new[] { "Jones Carl", "Smith Anna" }, RosterNames(TeamOf(1)));
+			Assert.Equal(6, CM07.m_PlayerList.Count);
+		}
+
+		[Fact]
+		public void PatchItemsReplaceTheirMatchAndMapOnlyTheirIds()
+		{
+			PatchLoaderForm form = CM07.m_PatchLoaderForm = new PatchLoaderForm();
+			Ui.Answer(() => Assert.False(form.LoadPatch(CM07.FifaDbFileName(CM07.m_GameDir))));
+			Assert.Contains("not a database patch", Ui.Messages.Single());
+
+			Assert.True(form.LoadPatch(MakePatch(true)));
+			Assert.Equal(1, form.CrossReference("Team", 1));
+			int anna = form.CrossReference("Player", 1);
+			Assert.True(anna >= 200000);
+			Assert.Equal(2, form.CrossReference("Player", 2));
+			Assert.Equal(2, form.CrossReference("Team", 2));
+			form.ImportPatch();
+			Assert.Equal(new[] { "Moss Carl", "Stone Anna" }, RosterNames(TeamOf(1)));
+			Assert.Equal(anna, TeamOf(1).m_captain);
+			Assert.Equal(3, CM07.m_TeamList.Count);
 		}
 	}
 }

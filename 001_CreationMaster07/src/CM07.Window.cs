@@ -34,6 +34,7 @@ namespace CreationMaster07
 			MenuItem file = menu.MenuItems.Add("&File");
 			file.MenuItems.Add("&Open game folder...", menuOpen_Click);
 			file.MenuItems.Add("&Save", menuSave_Click);
+			file.MenuItems.Add("&Import patch...", menuImportPatch_Click);
 			file.MenuItems.Add("-");
 			file.MenuItems.Add("E&xit", delegate { Close(); });
 			Menu = menu;
@@ -77,7 +78,16 @@ namespace CreationMaster07
 			}
 			m_TeamForm.Clean();
 			m_PlayerForm.Clean();
+			ShowLists();
+			Text = "CreationMaster07 - " + folder;
+			return true;
+		}
+
+		// Lists the teams and players in the tree and selects the first team.
+		private void ShowLists()
+		{
 			treeItems.BeginUpdate();
+			treeItems.Nodes.Clear();
 			m_TeamsNode = treeItems.Nodes.Add("Teams");
 			foreach (Team team in m_TeamList)
 			{
@@ -91,11 +101,9 @@ namespace CreationMaster07
 				m_PlayersNode.Nodes.Add(PlayerNode(player));
 			m_TeamsNode.Expand();
 			treeItems.EndUpdate();
-			Text = "CreationMaster07 - " + folder;
 			statusBar.Text = "Ready";
 			if (m_TeamsNode.Nodes.Count > 0)
 				treeItems.SelectedNode = m_TeamsNode.Nodes[0];
-			return true;
 		}
 
 		private static TreeNode PlayerNode(Player player)
@@ -195,6 +203,20 @@ namespace CreationMaster07
 			statusBar.Text = "Saving";
 			SaveGameFolder();
 			statusBar.Text = "Ready";
+		}
+
+		private void menuImportPatch_Click(object sender, EventArgs e)
+		{
+			if (!m_Loaded)
+				return;
+			OpenFileDialog dialog = new OpenFileDialog();
+			dialog.Filter = "Patch (*.zip)|*.zip|All files (*.*)|*.*";
+			if (dialog.ShowDialog() != DialogResult.OK)
+				return;
+			m_PatchLoaderForm = new PatchLoaderForm();
+			if (m_PatchLoaderForm.LoadPatch(dialog.FileName) && m_PatchLoaderForm.ShowDialog(this) == DialogResult.OK)
+				ShowLists();
+			m_PatchLoaderForm.Dispose();
 		}
 
 		/// <summary>Asks whether to save the open folder; Yes saves it.</summary>

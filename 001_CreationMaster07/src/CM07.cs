@@ -44,6 +44,7 @@ namespace CreationMaster07
 		public static NetList m_NetList;
 		public static GrassList m_GrassList;
 		public static TournamentForm m_TournamentForm;
+		public static PatchLoaderForm m_PatchLoaderForm;
 
 		public static string FifaDbFileName(string gameDir)
 		{

@@ -47,7 +47,8 @@ namespace FifaFileLibrary07
 				"10006", "The song cannot be imported.",
 				"10007", "This file is not a chants patch.",
 				"10008", "This file is not a commentary patch.",
-				"10009", "The player has speech already." };
+				"10009", "The player has speech already.",
+				"10010", "This file is not a database patch." };
 			for (int i = 0; i < texts.Length; i += 2)
 				s_Texts[int.Parse(texts[i])] = texts[i + 1];
 		}
