@@ -195,9 +195,10 @@ namespace CreationMaster07
 				DataTable table = m_Fifa.Tables[s_Tables[t, 1]];
 				if (table == null || (type == "Sponsor" && CM07.m_IsUCL07))
 					continue;
+				TableDescriptor descriptor = CM07.m_FifaDbFile.TableDescriptor[CM07.m_FifaDbFile.GetTableIndex(table.TableName)];
 				foreach (DataRow row in table.Rows)
 				{
-					Record r = new Record(CM07.m_FifaDbFile.TableDescriptor[CM07.m_FifaDbFile.GetTableIndex(table.TableName)]);
+					Record r = new Record(descriptor);
 					r.ConvertFromDataRow(row);
 					string name = r.StringField.Length == 0 ? r.KeyField[0].ToString() : r.StringField[0];
 					if (type == "Player" || type == "Referee")
