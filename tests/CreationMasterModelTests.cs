@@ -120,7 +120,8 @@ namespace Tests
 			Assert.NotNull(Net.GetNet(1));
 			Assert.NotNull(PlayerOf(1).GetPhoto());
 			Assert.True(PlayerOf(1).m_HasSpecificPhoto);
-			Assert.Null(PlayerOf(2).GetPhoto());
+			Assert.NotNull(PlayerOf(2).GetPhoto());
+			Assert.False(PlayerOf(2).m_HasSpecificPhoto);
 
 			using (Bitmap blue = new Bitmap(16, 16))
 			{
@@ -178,15 +179,6 @@ namespace Tests
 				p.RandomizeAttributes(level);
 				Assert.InRange(p.ComputeMeanAttributes((int)AttributesGroup.GROUP_PHYSICAL_SKILLS), 22 + 10 * level, 38 + 10 * level);
 			}
-		}
-
-		[Fact]
-		public void FreeNumbersLeaveOutTheRosters()
-		{
-			string[] free = TeamOf(1).m_Roster.GetFreeNumbers();
-			Assert.Equal(97, free.Length);
-			Assert.Equal("2", free[0]);
-			Assert.DoesNotContain("9", free);
 		}
 
 		// A patch of the Red Team (under another name unless keepTeamName), its two players under

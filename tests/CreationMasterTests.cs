@@ -1,3 +1,6 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -68,6 +71,54 @@ namespace Tests
 			Assert.Equal(88, anna.m_acceleration);
 		}
 
+		string Bitmap(string name, int width, int height, Color color)
+		{
+			string path = Path.Combine(dir, name);
+			using (Bitmap b = new Bitmap(width, height))
+			{
+				using (Graphics g = Graphics.FromImage(b)) g.Clear(color);
+				b.Save(path, ImageFormat.Png);
+			}
+			return path;
+		}
+
+		[Fact]
+		public void PicturesOfTheTeamAndPlayerPanes()
+		{
+			// The pane fits the window, so that its pages' scroll bars are in view.
+			Assert.True(Teams.Width <= Ui.Field<Panel>(form, "panelEdit").ClientSize.Width);
+			Team red = CM07.m_TeamList.SearchTeam(1);
+			Show(TeamControl<TabControl>("tabEditTeam"), "pageTeamAssets");
+			// A flag saved into a team that had none.
+			Assert.Null(red.GetFlags());
+			Ui.Answer(() => Ui.Call(Teams, "buttonLoadFlag3_Click"), Bitmap("flag.png", 128, 64, Color.Red));
+			Ui.Call(Teams, "buttonSaveFlags_Click");
+			Bitmap[] flags = red.GetFlags();
+			Assert.Equal(new Size(128, 64), flags[2].Size);
+			Assert.Equal(Color.Red.ToArgb(), flags[2].GetPixel(5, 5).ToArgb());
+
+			// The game logo shown in its box is exported as it is stored.
+			PictureBox logo = TeamControl<PictureBox>("pictureTeamLogo");
+			// The menu opened by a right click on the box.
+			Ui.SetField(TeamControl<ContextMenuStrip>("contextImageMenuStrip"), "source_control", logo);
+			string export = Path.Combine(dir, "logo.bmp");
+			Ui.Answer(() => Ui.Call(Teams, "exportImageAsBmp_Click", TeamControl<ToolStripMenuItem>("exportImageAsBmp"), EventArgs.Empty), export);
+			using (Bitmap exported = new Bitmap(export)) Assert.Equal(red.GetGameLogo().Size, exported.Size);
+
+			// A player without a photo shows a picture of his looks, which becomes the generic photo of those looks.
+			Player player = CM07.m_PlayerList.SearchPlayer(2);
+			form.SelectPlayer(player);
+			NumericUpDown faceType = PlayerControl<NumericUpDown>("numericFaceType");
+			int face = faceType.Value == 3 ? 4 : 3;
+			CM07.ImportBmpIntoZdata("t23__#.fsh", face, new Bitmap(Bitmap("face.png", 256, 128, Color.Blue)));
+			faceType.Value = face;
+			Assert.True(PlayerControl<Button>("buttonGenericPhoto").Enabled);
+			Ui.Call(Players, "buttonGenericPhoto_Click");
+			Assert.True(player.m_HasGenericPhoto);
+			Bitmap photo = CM07.GetBmpFromGui(player.GetPhotoBaseFileName() + ".big");
+			Assert.Equal(Color.Blue.ToArgb(), photo.GetPixel(64, 64).ToArgb());
+		}
+
 		[Fact]
 		public void RosterTransfersAndTheFormationTakers()
 		{
@@ -82,6 +133,9 @@ namespace Tests
 			Ui.Call(Teams, "buttonTransferFrom_Click");
 			Assert.True(CM07.m_PlayerList.SearchPlayer(2).IsPlayingFor(red));
 			Assert.False(CM07.m_PlayerList.SearchPlayer(2).IsPlayingFor(blue));
+			// The tree lists each team's players as they are now.
+			Assert.Equal(red.m_Roster.Count, Tree.Nodes[0].Nodes[0].Nodes.Count);
+			Assert.Equal(blue.m_Roster.Count, Tree.Nodes[0].Nodes[1].Nodes.Count);
 
 			foreach (ListViewItem item in TeamControl<ListView>("listViewTeamPlayers").Items)
 				item.Selected = ((TeamPlayer)item.Tag).m_playerid == 3;
@@ -91,6 +145,7 @@ namespace Tests
 			Assert.DoesNotContain("23", red.m_Roster.GetFreeNumbers());
 			Ui.Call(Teams, "buttonRosterLetFree_Click");
 			Assert.Empty(CM07.m_PlayerList.SearchPlayer(3).m_PlayingForTeams);
+			Assert.DoesNotContain(Tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>(), n => ((Player)n.Tag).m_playerid == 3);
 
 			Show(tabs, "pageTeamFormation");
 			TeamControl<ComboBox>("comboTeamFormation").SelectedIndex = 1;

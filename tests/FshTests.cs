@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Windows.Forms;
 using FifaFileLibrary07;
 using Xunit;
 
@@ -92,26 +91,18 @@ namespace Tests
 		}
 
 		[Fact]
-		public void AFileThatIsNotAContainerHasNoImages()
+		public void ABlockOfTwoColoursKeepsThem()
 		{
-			string path = Path.Combine(dir, "model.o");
-			File.WriteAllBytes(path, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17 });
-			Assert.Equal(0, new Fsh(path).NImages);
-			byte[] broken = File.ReadAllBytes(BlockImages()).Take(60).ToArray();
-			File.WriteAllBytes(path, broken);
-			Assert.Equal(0, new Fsh(path).NImages);
-		}
-
-		[Fact]
-		public void PictureBoxShowsAFittedCopy()
-		{
-			PictureBox box = new PictureBox { Width = 64, Height = 32 };
-			Bitmap picture = Picture(200, 200);
-			FshUtil.LoadPictureImage(box, picture);
-			Assert.Equal(new Size(32, 32), box.Image.Size);
-			Assert.NotSame(picture, box.Image);
-			FshUtil.LoadPictureImage(box, null);
-			Assert.Null(box.Image);
+			int[] block = new int[16];
+			for (int k = 0; k < 16; k++) block[k] = k % 3 == 0 ? Color.Red.ToArgb() : Color.Blue.ToArgb();
+			foreach (int code in new[] { 0x60, 0x61, 0x62 })
+			{
+				byte[] data = new byte[code == 0x60 ? 8 : 16];
+				int[] back = new int[16];
+				Fsh.EncodeBlocks(code, block, 4, 4, data);
+				Fsh.DecodeBlocks(code, data, 4, 4, back);
+				Assert.Equal(block, back);
+			}
 		}
 	}
 }

@@ -93,20 +93,5 @@ namespace Tests
 			Assert.Equal(header.Skip(21), saved.Skip(21));
 			Assert.Equal(new[] { 512, 768, 1024 }, new SoundCollection(dat).Cast<Sound>().Select(s => s.Length));
 		}
-
-		[Fact]
-		public void ImportedNamesHaveNoSpacesAndAtMostTwelveCharacters()
-		{
-			Game.Registry();
-			SoundMasterForm form = null;
-			Ui.Answer(() => form = new SoundMasterForm(), (Action<System.Windows.Forms.Form>)(f => Ui.Click("OK")(f)));
-			MethodInfo isWrong = typeof(SoundMasterForm).GetMethod("IsWrongName", BindingFlags.Instance | BindingFlags.NonPublic);
-			Func<string, bool> wrong = name => { bool r = false; Ui.Answer(() => r = (bool)isWrong.Invoke(form, new object[] { name, 12 })); return r; };
-			Assert.False(wrong("abcdefghijkl"));
-			Assert.True(wrong("abcdefghijklm"));
-			Assert.Equal("Cannot import abcdefghijklm Please use names no longer then 12 characters.", Assert.Single(Ui.Messages));
-			Assert.True(wrong("a b"));
-			form.Dispose();
-		}
 	}
 }

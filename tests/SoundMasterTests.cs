@@ -177,6 +177,14 @@ namespace Tests
 			File.Move(Path.Combine(export, "pn00001.dat"), Path.Combine(export, "pn00009.dat"));
 			Ui.Answer(() => Ui.Call(form, "menuImportSpeech_Click"), Path.Combine(export, "pn00009.hdr"));
 			Assert.Contains("pn00009 ", Banks());
+			// Imported again over that bank with another header, which the save keeps.
+			string hdr = Path.Combine(export, "pn00009.hdr");
+			byte[] changed = File.ReadAllBytes(hdr);
+			changed[6] ^= 0x5A;
+			File.WriteAllBytes(hdr, changed);
+			Ui.Answer(() => Ui.Call(form, "menuImportSpeech_Click"), hdr, Ui.Click("Yes"));
+			Ui.Call(form, "menuSave_Click");
+			Assert.Equal(changed, new FifaBigFile(new FifaBigFile(Path.Combine(audio, "audio.big")).GetArchivedFile("hdr_eng.big")).GetArchivedFile("pn00009.hdr").GetBytes());
 			Ui.Call(form, "menuRemoveUnusedPlayers_Click");
 			Assert.DoesNotContain("pn00009 ", Banks());
 			Bank("pn00001");

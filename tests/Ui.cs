@@ -94,6 +94,8 @@ namespace Tests
 			// Forms open already belong to an outer answer.
 			List<Form> answering = Application.OpenForms.Cast<Form>().ToList();
 			Messages.Clear();
+			// What an answer threw: its dialog is closed, and it is thrown again once the action returns.
+			Exception failure = null;
 			int depth = ++s_Depth;
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += (s, e) =>
@@ -129,13 +131,20 @@ namespace Tests
 					{
 						Action<Form> answer = (Action<Form>)queue.Dequeue();
 						answering.Add(f);
-						f.BeginInvoke((Action)(() => { answer(f); answering.Remove(f); }));
+						f.BeginInvoke((Action)(() =>
+						{
+							try { answer(f); }
+							catch (Exception x) { failure = failure ?? x; f.Close(); }
+							answering.Remove(f);
+						}));
 					}
 				}
 			};
 			timer.Start();
 			try { action(); }
+			catch (Exception) { if (failure == null) throw; }
 			finally { timer.Dispose(); s_Depth--; }
+			if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
 		}
 
 		/// <summary>An answer that clicks the button of a dialog with that text.</summary>

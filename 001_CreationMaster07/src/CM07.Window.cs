@@ -93,9 +93,8 @@ namespace CreationMaster07
 			{
 				TreeNode node = m_TeamsNode.Nodes.Add(team.ToString());
 				node.Tag = team;
-				foreach (TeamPlayer tp in team.m_Roster)
-					node.Nodes.Add(PlayerNode(tp.m_Player));
 			}
+			UpdateRosterNodes();
 			m_PlayersNode = treeItems.Nodes.Add("Players");
 			foreach (Player player in m_PlayerList)
 				m_PlayersNode.Nodes.Add(PlayerNode(player));
@@ -104,6 +103,17 @@ namespace CreationMaster07
 			statusBar.Text = "Ready";
 			if (m_TeamsNode.Nodes.Count > 0)
 				treeItems.SelectedNode = m_TeamsNode.Nodes[0];
+		}
+
+		/// <summary>Lists each team's players under its node anew, after a roster changed.</summary>
+		public void UpdateRosterNodes()
+		{
+			foreach (TreeNode node in m_TeamsNode.Nodes)
+			{
+				node.Nodes.Clear();
+				foreach (TeamPlayer tp in ((Team)node.Tag).m_Roster)
+					node.Nodes.Add(PlayerNode(tp.m_Player));
+			}
 		}
 
 		private static TreeNode PlayerNode(Player player)

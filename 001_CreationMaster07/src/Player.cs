@@ -481,7 +481,10 @@ namespace CreationMaster07
 			return m_HasSpecificPhoto ? SpecificPhotoBaseFileName(m_playerid) : "data/gui/assets/heads/g" + GenericPhotoId().ToString();
 		}
 
-		/// <summary>The player's own photo, else the generic photo of his looks (null if there is none).</summary>
+		/// <summary>
+		/// The player's own photo, else the generic photo of his looks, else a picture of his looks
+		/// drawn from his face and hair textures (blank without them), which can become that generic photo.
+		/// </summary>
 		public Bitmap GetPhoto()
 		{
 			Bitmap photo = CM07.GetBmpFromGui(SpecificPhotoBaseFileName(m_playerid) + ".big");
@@ -490,6 +493,15 @@ namespace CreationMaster07
 			{
 				photo = CM07.GetBmpFromGui(GetPhotoBaseFileName() + ".big");
 				m_HasGenericPhoto = photo != null;
+			}
+			if (photo == null)
+			{
+				ReloadTextures();
+				photo = new Bitmap(128, 128);
+				using (Graphics g = Graphics.FromImage(photo))
+					foreach (Bitmap texture in new Bitmap[] { GetFaceTexture(), GetHairTexture() })
+						if (texture != null)
+							g.DrawImage(texture, 0, 0, photo.Width, photo.Height);
 			}
 			return photo;
 		}

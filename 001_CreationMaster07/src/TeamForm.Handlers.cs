@@ -107,6 +107,7 @@ namespace CreationMaster07
 			InitListViewTeamPlayers(m_CurrentTeam.m_Roster);
 			InitListViewPlayersAvailable(m_CurrentAvailableTeam, (Country)comboPlayerFilterByCountry.SelectedItem);
 			EnableRosterButtons();
+			CM07.s_Instance.UpdateRosterNodes();
 		}
 
 		private void buttonRosterLetFree_Click(object sender, EventArgs e)

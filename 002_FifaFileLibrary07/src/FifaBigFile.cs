@@ -167,10 +167,10 @@ namespace FifaFileLibrary07
 			m_Files = files;
 			return m_Files.Length - 1;
 		}
-		/// <summary>New content for an entry, which keeps its name and compression flag.</summary>
+		/// <summary>A new entry in the place of an entry, keeping its name and compression flag; what was bound to the old one stays apart.</summary>
 		public void ImportReplacingFile(string fileName, int index)
 		{
-			m_Files[index].SetContent(File.ReadAllBytes(fileName));
+			m_Files[index] = new FifaFile(this, m_Files[index].Name, File.ReadAllBytes(fileName), m_Files[index].IsToCompress);
 		}
 		public void ImportFileAs(string fileName, string archivedName, bool isToCompress)
 		{

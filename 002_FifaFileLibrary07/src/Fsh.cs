@@ -138,13 +138,17 @@ namespace FifaFileLibrary07
 
 		/// <summary>
 		/// Replaces the images in order, each encoded in the format its place had; images past
-		/// the old count are added as 32-bit, and places past the new count are dropped.
+		/// the old count are added as 32-bit, and places past the new count are dropped. A null
+		/// keeps the image its place had, or is a blank one where the place is new.
 		/// </summary>
 		public void ReplaceBitmaps(Bitmap[] bitmaps)
 		{
 			while (m_Images.Count > bitmaps.Length) m_Images.RemoveAt(m_Images.Count - 1);
 			for (int i = 0; i < bitmaps.Length; i++)
 			{
+				Bitmap bitmap = bitmaps[i];
+				if (bitmap == null && i < m_Images.Count) continue;
+				if (bitmap == null) bitmap = new Bitmap(1, 1);
 				if (i == m_Images.Count)
 				{
 					Image added = new Image();
@@ -153,15 +157,15 @@ namespace FifaFileLibrary07
 					m_Images.Add(added);
 				}
 				Image image = (Image)m_Images[i];
-				image.Width = bitmaps[i].Width;
-				image.Height = bitmaps[i].Height;
+				image.Width = bitmap.Width;
+				image.Height = bitmap.Height;
 				int[] argb = new int[image.Width * image.Height];
-				using (Bitmap copy = new Bitmap(bitmaps[i].Width, bitmaps[i].Height, PixelFormat.Format32bppArgb))
+				using (Bitmap copy = new Bitmap(bitmap.Width, bitmap.Height, PixelFormat.Format32bppArgb))
 				{
 					using (Graphics g = Graphics.FromImage(copy))
 					{
 						g.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy;
-						g.DrawImage(bitmaps[i], new Rectangle(0, 0, image.Width, image.Height));
+						g.DrawImage(bitmap, new Rectangle(0, 0, image.Width, image.Height));
 					}
 					BitmapData bits = copy.LockBits(new Rectangle(0, 0, image.Width, image.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
 					Marshal.Copy(bits.Scan0, argb, 0, argb.Length);
@@ -258,14 +262,18 @@ namespace FifaFileLibrary07
 						for (int k = 0; k < 6; k++) data[p + 2 + k] = (byte)(bits >> (8 * k));
 						p += 8;
 					}
-					// The colour endpoints are the corners of the block's RGB box.
+					// The colour endpoints are the two colours of the block that lie farthest apart.
 					bool transparent = false;
-					int lo = 0xFFFFFF, hi = 0;
-					foreach (int c in block)
+					int lo = 0, hi = 0, farthest = -1;
+					for (int i = 0; i < 16; i++)
 					{
-						if (code == 0x60 && ((c >> 24) & 0xFF) < 128) { transparent = true; continue; }
-						lo = Math.Min(lo & 0xFF0000, c & 0xFF0000) | Math.Min(lo & 0xFF00, c & 0xFF00) | Math.Min(lo & 0xFF, c & 0xFF);
-						hi = Math.Max(hi & 0xFF0000, c & 0xFF0000) | Math.Max(hi & 0xFF00, c & 0xFF00) | Math.Max(hi & 0xFF, c & 0xFF);
+						if (code == 0x60 && ((block[i] >> 24) & 0xFF) < 128) { transparent = true; continue; }
+						for (int j = i; j < 16; j++)
+						{
+							if (code == 0x60 && ((block[j] >> 24) & 0xFF) < 128) continue;
+							int distance = Distance(block[i], block[j]);
+							if (distance > farthest) { farthest = distance; hi = block[i]; lo = block[j]; }
+						}
 					}
 					int c0 = To565(hi), c1 = To565(lo);
 					// Four colours need c0 > c1, three and transparent need c0 <= c1.
@@ -341,13 +349,18 @@ namespace FifaFileLibrary07
 			return best;
 		}
 
+		private static int Distance(int a, int b)
+		{
+			int dr = ((a >> 16) & 0xFF) - ((b >> 16) & 0xFF), dg = ((a >> 8) & 0xFF) - ((b >> 8) & 0xFF), db = (a & 0xFF) - (b & 0xFF);
+			return dr * dr + dg * dg + db * db;
+		}
+
 		private static int NearestColour(int[] colours, int c, int count)
 		{
 			int best = 0, bestDistance = int.MaxValue;
 			for (int i = 0; i < count; i++)
 			{
-				int dr = ((colours[i] >> 16) & 0xFF) - ((c >> 16) & 0xFF), dg = ((colours[i] >> 8) & 0xFF) - ((c >> 8) & 0xFF), db = (colours[i] & 0xFF) - (c & 0xFF);
-				int distance = dr * dr + dg * dg + db * db;
+				int distance = Distance(colours[i], c);
 				if (distance < bestDistance) { best = i; bestDistance = distance; }
 			}
 			return best;

@@ -154,9 +154,6 @@ namespace FileMaster07 {
 				m_RootDir = @"C:\Programmi\EA SPORTS\FIFA 07";
 				m_Region = "";
 			}
-			// Without the game folder the program starts in its launch folder.
-			if (!Directory.Exists(m_RootDir))
-				m_RootDir = Environment.CurrentDirectory;
 			// The trailing backslash is stripped so later "path + \\ + name" joins give one
 			// separator, and so the EndsWith test in WalkTree can match.
 			if (m_RootDir.EndsWith(@"\"))
