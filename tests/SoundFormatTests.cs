@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using FifaFileLibrary07;
 using SoundMaster;
 using Xunit;
