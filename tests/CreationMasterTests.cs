@@ -105,14 +105,28 @@ namespace Tests
 			Ui.Answer(() => Ui.Call(Teams, "exportImageAsBmp_Click", TeamControl<ToolStripMenuItem>("exportImageAsBmp"), EventArgs.Empty), export);
 			using (Bitmap exported = new Bitmap(export)) Assert.Equal(red.GetGameLogo().Size, exported.Size);
 
+			// A page scrolled down and shown again, after another page or the other pane, shows from its top with its whole scroll bar.
+			TabControl tabs = TeamControl<TabControl>("tabEditTeam");
+			TabPage kits = tabs.TabPages["pageTeamKits"];
+			foreach (Action away in new Action[] { () => Show(tabs, "pageTeamGeneric"), () => form.SelectPlayer(CM07.m_PlayerList.SearchPlayer(1)) })
+			{
+				Show(tabs, "pageTeamKits");
+				kits.AutoScrollPosition = new Point(0, 50);
+				away();
+				form.SelectTeam(red);
+				Show(tabs, "pageTeamKits");
+				Assert.True(kits.VerticalScroll.Visible);
+				Assert.Equal(Point.Empty, kits.AutoScrollPosition);
+			}
+
 			// A player without a photo shows a picture of his looks, which becomes the generic photo of those looks.
 			Player player = CM07.m_PlayerList.SearchPlayer(2);
 			form.SelectPlayer(player);
+			Assert.True(PlayerControl<Button>("buttonGenericPhoto").Enabled);
 			NumericUpDown faceType = PlayerControl<NumericUpDown>("numericFaceType");
 			int face = faceType.Value == 3 ? 4 : 3;
 			CM07.ImportBmpIntoZdata("t23__#.fsh", face, new Bitmap(Bitmap("face.png", 256, 128, Color.Blue)));
 			faceType.Value = face;
-			Assert.True(PlayerControl<Button>("buttonGenericPhoto").Enabled);
 			Ui.Call(Players, "buttonGenericPhoto_Click");
 			Assert.True(player.m_HasGenericPhoto);
 			Bitmap photo = CM07.GetBmpFromGui(player.GetPhotoBaseFileName() + ".big");

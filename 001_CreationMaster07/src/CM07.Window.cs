@@ -50,6 +50,10 @@ namespace CreationMaster07
 				pane.FormBorderStyle = FormBorderStyle.None;
 				pane.Visible = false;
 				panelEdit.Controls.Add(pane);
+				foreach (Control control in pane.Controls)
+					if (control is TabControl)
+						foreach (TabPage page in ((TabControl)control).TabPages)
+							page.VisibleChanged += Page_VisibleChanged;
 			}
 			Controls.Add(panelEdit);
 			Controls.Add(treeItems);
@@ -121,6 +125,21 @@ namespace CreationMaster07
 			TreeNode node = new TreeNode(player.ToString());
 			node.Tag = player;
 			return node;
+		}
+
+		/// <summary>
+		/// Mono resets the scroll bar of a page that is hidden, by a tab or a tree selection, but
+		/// leaves its controls scrolled. A page shown again is scrolled back to its top and laid out
+		/// again, so that its bar spans the whole page.
+		/// </summary>
+		private static void Page_VisibleChanged(object sender, EventArgs e)
+		{
+			TabPage page = (TabPage)sender;
+			if (page.Visible)
+			{
+				page.AutoScrollPosition = System.Drawing.Point.Empty;
+				page.PerformLayout();
+			}
 		}
 
 		private void treeItems_AfterSelect(object sender, TreeViewEventArgs e)

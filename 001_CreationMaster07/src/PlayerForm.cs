@@ -148,7 +148,7 @@ namespace CreationMaster07
 			// load player pic if exists
 			picturePlayer.Image = m_CurrentPlayer.GetPhoto();
             // The generic photo button is offered only when the player has no photo of his own.
-            buttonGenericPhoto.Enabled = picturePlayer.Image == null;
+            buttonGenericPhoto.Enabled = !m_CurrentPlayer.m_HasSpecificPhoto && !m_CurrentPlayer.m_HasGenericPhoto;
 			
 			// Generic info
 			numericLowMedHairType.Value = m_CurrentPlayer.m_lowmedhairtypeid;
