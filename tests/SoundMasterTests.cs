@@ -183,8 +183,17 @@ namespace Tests
 			changed[6] ^= 0x5A;
 			File.WriteAllBytes(hdr, changed);
 			Ui.Answer(() => Ui.Call(form, "menuImportSpeech_Click"), hdr, Ui.Click("Yes"));
+			// A sample imported into the imported bank before the save is saved with a header that fits the data.
+			Bank("pn00009");
+			Box("listSound").SelectedIndex = 0;
+			// A sample twice as long as the others, so that the next sample's start moves.
+			System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ffmpeg", "-y -loglevel error -f lavfi -i sine=duration=0.5 -ar 22050 \"" + Path.Combine(export, "pn00009_Sample_0.wav") + "\"") { UseShellExecute = false }).WaitForExit();
+			Ui.Call(form, "menuImportSound_Click");
 			Ui.Call(form, "menuSave_Click");
-			Assert.Equal(changed, new FifaBigFile(new FifaBigFile(Path.Combine(audio, "audio.big")).GetArchivedFile("hdr_eng.big")).GetArchivedFile("pn00009.hdr").GetBytes());
+			FifaFile saved9 = new FifaBigFile(new FifaBigFile(Path.Combine(audio, "audio.big")).GetArchivedFile("hdr_eng.big")).GetArchivedFile("pn00009.hdr");
+			Assert.Equal(changed[6], saved9.GetBytes()[6]);
+			SoundCollection sounds = new SoundCollection(new FifaBigFile(Path.Combine(audio, "dat_eng.big")).GetArchivedFile("pn00009.dat"));
+			Assert.Equal(((Sound)sounds[0]).Length / 256, new CommentaryHeader(saved9).SampleStartBlock[1]);
 			Ui.Call(form, "menuRemoveUnusedPlayers_Click");
 			Assert.DoesNotContain("pn00009 ", Banks());
 			Bank("pn00001");

@@ -2290,7 +2290,8 @@ namespace SoundMaster
 			// The archives are reopened after the save so that m_HdrBig and m_DatBig refer to the
 			// files now on disk, and the headers are read again from them so later edits land.
 			this.OpenCommentaryBig();
-			this.OpenCommentaryDatabase();
+			m_CommentaryHeaders = new CommentaryHeaders(m_HdrBig);
+			this.CommentaryHeadersToPanel();
 			statusBar.Text = "Ready";
 		}
 
@@ -2642,10 +2643,25 @@ namespace SoundMaster
 							listSpeech.Items.Add(commentaryHeader);
 							m_CommentaryHeaders.Add(commentaryHeader);
 						}
+						else
+						{
+							// The listed header is read again from the entry that the import put in
+							// the place of its old one, so that later edits go into the imported bank.
+							commentaryHeader = new CommentaryHeader(m_HdrBig.GetArchivedFile(baseName + ".hdr"));
+							this.SetPlayerName(commentaryHeader);
+							for (int j = 0; j < m_CommentaryHeaders.Count; j++)
+								if (((CommentaryHeader)m_CommentaryHeaders[j]).Name == baseName)
+								{
+									listSpeech.Items[listSpeech.Items.IndexOf(m_CommentaryHeaders[j])] = commentaryHeader;
+									m_CommentaryHeaders[j] = commentaryHeader;
+								}
+						}
 					}
 				}
 
 			}
+			// The selected bank's sounds are read again, from the imported entries for a replaced bank.
+			listSpeech_SelectedIndexChanged(null, null);
 			statusBar.Text = imported.ToString() + " Files imported";
 		}
 		private void ImportSong()
