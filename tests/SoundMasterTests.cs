@@ -190,10 +190,16 @@ namespace Tests
 			System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ffmpeg", "-y -loglevel error -f lavfi -i sine=duration=0.5 -ar 22050 \"" + Path.Combine(export, "pn00009_Sample_0.wav") + "\"") { UseShellExecute = false }).WaitForExit();
 			Ui.Call(form, "menuImportSound_Click");
 			Ui.Call(form, "menuSave_Click");
+			// A sample imported after the save is written by the next save.
+			File.Copy(Path.Combine(export, "pn00009_Sample_0.wav"), Path.Combine(export, "pn00009_Sample_1.wav"), true);
+			Box("listSound").SelectedIndex = 1;
+			Ui.Call(form, "menuImportSound_Click");
+			Ui.Call(form, "menuSave_Click");
 			FifaFile saved9 = new FifaBigFile(new FifaBigFile(Path.Combine(audio, "audio.big")).GetArchivedFile("hdr_eng.big")).GetArchivedFile("pn00009.hdr");
 			Assert.Equal(changed[6], saved9.GetBytes()[6]);
 			SoundCollection sounds = new SoundCollection(new FifaBigFile(Path.Combine(audio, "dat_eng.big")).GetArchivedFile("pn00009.dat"));
 			Assert.Equal(((Sound)sounds[0]).Length / 256, new CommentaryHeader(saved9).SampleStartBlock[1]);
+			Assert.Equal(((Sound)sounds[0]).Length, ((Sound)sounds[1]).Length);
 			Ui.Call(form, "menuRemoveUnusedPlayers_Click");
 			Assert.DoesNotContain("pn00009 ", Banks());
 			Bank("pn00001");

@@ -2292,6 +2292,9 @@ namespace SoundMaster
 			this.OpenCommentaryBig();
 			m_CommentaryHeaders = new CommentaryHeaders(m_HdrBig);
 			this.CommentaryHeadersToPanel();
+			// The bank selected before the save is selected again, so its sounds are read from the
+			// reopened archive too.
+			if (m_CommentaryHeader != null) listSpeech.SelectedIndex = listSpeech.FindStringExact(m_CommentaryHeader.ToString());
 			statusBar.Text = "Ready";
 		}
 
