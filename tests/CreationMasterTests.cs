@@ -96,6 +96,11 @@ namespace Tests
 			Bitmap[] flags = red.GetFlags();
 			Assert.Equal(new Size(128, 64), flags[2].Size);
 			Assert.Equal(Color.Red.ToArgb(), flags[2].GetPixel(5, 5).ToArgb());
+			// In UCL07 mode, the ball icon loaded is the one shown when the team is shown again.
+			CM07.m_IsUCL07 = true;
+			Ui.Answer(() => Ui.Call(Teams, "buttonLoadBallIcon_Click"), Bitmap("icon.png", 128, 128, Color.Green));
+			Ui.Call(Teams, "GetAndShowBall");
+			Assert.Equal(Color.Green.ToArgb(), ((Bitmap)TeamControl<PictureBox>("pictureBallIcon").Image).GetPixel(5, 5).ToArgb());
 
 			// The game logo shown in its box is exported as it is stored.
 			PictureBox logo = TeamControl<PictureBox>("pictureTeamLogo");

@@ -301,7 +301,8 @@ namespace CreationMaster07
 		public static bool ImportBmpIntoGui(string pattern, int id, Bitmap bitmap, string guiDir)
 		{
 			string name = GuiName(pattern, id);
-			string temp = MakeFsh(GetGuiFsh(guiDir + name + ".big"), new Bitmap[] { bitmap });
+			// A ball icon is image 1 of its file, the one Ball.GetIcon reads; image 0 is kept, or blank in a new file.
+			string temp = MakeFsh(GetGuiFsh(guiDir + name + ".big"), pattern == "ball#" ? new Bitmap[] { null, bitmap } : new Bitmap[] { bitmap });
 			bool ok = ImportIntoGui(temp, name, guiDir);
 			File.Delete(temp);
 			return ok;
