@@ -219,7 +219,7 @@ namespace CreationMaster07
 
         public bool SetIcon(System.Drawing.Bitmap bitmap)
         {
-            return (CM07.ImportBmpIntoGui("ball#", m_BallId, bitmap, @"data/gui/assets/icons/ball/"));
+            return (CM07.ImportBmpIntoGui("ball#", m_BallId, bitmap, @"data/gui/assets/icons/ball/", 1));
         }
 
         public bool SetIcon(FifaFileLibrary07.Fsh fsh)

@@ -298,11 +298,13 @@ namespace CreationMaster07
 			return true;
 		}
 
-		public static bool ImportBmpIntoGui(string pattern, int id, Bitmap bitmap, string guiDir)
+		// The bitmap becomes image index of the file; the images before it are kept, or blank in a new file.
+		public static bool ImportBmpIntoGui(string pattern, int id, Bitmap bitmap, string guiDir, int index = 0)
 		{
 			string name = GuiName(pattern, id);
-			// A ball icon is image 1 of its file, the one Ball.GetIcon reads; image 0 is kept, or blank in a new file.
-			string temp = MakeFsh(GetGuiFsh(guiDir + name + ".big"), pattern == "ball#" ? new Bitmap[] { null, bitmap } : new Bitmap[] { bitmap });
+			Bitmap[] bitmaps = new Bitmap[index + 1];
+			bitmaps[index] = bitmap;
+			string temp = MakeFsh(GetGuiFsh(guiDir + name + ".big"), bitmaps);
 			bool ok = ImportIntoGui(temp, name, guiDir);
 			File.Delete(temp);
 			return ok;
