@@ -86,7 +86,7 @@ namespace CreationMaster07
 				FifaFileLibrary07.Record record = ballTable.Records[i];
 				i++;
 				record.KeyField[0] = i;
-				record.StringField[0] = ball.m_LanguageName;
+				record.StringField[0] = ball.m_DatabaseName;
 				record.IntField[0] = ball.m_BallId;
 				record.IntField[1] = 15008000+ball.m_BallId;
 				FifaFileLibrary07.FifaUtil.SetString( CM07.m_LangDbFile.Table[0], 15008000+ball.m_BallId, ball.m_LanguageName, false );
