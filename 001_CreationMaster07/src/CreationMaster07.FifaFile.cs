@@ -1451,6 +1451,7 @@ namespace CreationMaster07
 						if (!team.m_IsKitUsed[i])
 						{
 							team.m_Kits[i] = new Kit(team.m_teamid, i);
+							team.m_IsKitUsed[i] = true;
 						}
 						team.m_Kits[i].SetKitTextures(fsh);
 					}
@@ -1660,7 +1661,7 @@ namespace CreationMaster07
 								{
 									country.m_NationalTeamId = internationalTeamsRecord.KeyField[0];
 									nationalTeamHitGui1 = Country.BannerBaseFileName(country.m_NationalTeamId);
-									nationalTeamHitGui2 = Country.BannerBaseFileName(country.m_NationalTeamId);
+									nationalTeamHitGui2 = Country.BgBannerBaseFileName(country.m_NationalTeamId);
 									// The patch team id is used for file names before it is
 									// remapped for the object reference.
 									country.m_NationalTeamId = CM07.m_PatchLoaderForm.CrossReference("Team", country.m_NationalTeamId);
