@@ -20,7 +20,7 @@ namespace CreationMaster07
             m_MinId = t.TableDescriptor.MinValues[8];
             m_MaxId = t.TableDescriptor.MaxValues[8];
             Capacity = (m_MaxId - m_MinId + 1) * 3 * 5;
-            for (int i = m_MinId; i < m_MaxId; i++)
+            for (int i = m_MinId; i <= m_MaxId; i++)
             {
                 for (int w = 0; w <= 5; w++)
                 {
