@@ -317,7 +317,7 @@ namespace CreationMaster07
 				// slot was never created, m_Kits[i] can be null here.
 				for (int i = 0; i < 7; i++)
 				{
-					if (m_HasMinikit[i])
+					if (m_HasMinikit[i] && m_ReplacingTeam.m_Kits[i] != null)
 					{
 						Fsh fsh = new Fsh(m_MinikitFileName[i]);
 						if (fsh == null) 
