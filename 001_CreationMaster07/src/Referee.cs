@@ -231,12 +231,12 @@ namespace CreationMaster07
     }
 
     /// <summary>
-    /// m_Country must not be null here, because its id becomes the second key.
+    /// The second key is the id of m_Country, or m_nationality when m_Country is null.
     /// </summary>
     public void SaveCountryLink(Record r)
     {
       r.KeyField[0] = m_refereeid;
-      r.KeyField[1] = m_Country.m_countryid;
+      r.KeyField[1] = (m_Country != null) ? m_Country.m_countryid : m_nationality;
     }
   } // Class Referee.
 
