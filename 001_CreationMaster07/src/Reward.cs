@@ -179,12 +179,13 @@ namespace CreationMaster07
 		}
 
 		/// <summary>
-		/// BinarySearch expects the list to be in ascending m_id order, which is the order Save
-		/// leaves it in.
+		/// BinarySearch expects the list to be in ascending m_id order, so the list is sorted
+		/// by id first.
 		/// </summary>
 		public Reward SearchReward( int id )
 		{
 			Reward r = new Reward( id );
+			Sort( s_RewardComparer );
 			int i = this.BinarySearch( r, s_RewardComparer );
 			if (i < 0)
 				return null;
