@@ -172,17 +172,21 @@ namespace CreationMaster07
 
 		private void CloneTexture( int newId, int env )
 		{
-			// Only extension 0 is copied. SetTexture also writes extension 1 for environments 0
-			// and 3 in UCL07 mode, but the clone does not get it.
-			string texture_name = this.GetTextureName( env, CM07.m_IsUCL07, 0 );
-			string temp_dir = CM07.m_LaunchDir + "\\Templates\\";
-			if ( !CM07.ExportFileFromZdata( texture_name, temp_dir ) ) return;
-			string old_pathname = temp_dir + texture_name;
-			if ( !File.Exists( old_pathname ) ) return;
-			string new_name = GetTextureName( newId, env, CM07.m_IsUCL07, 0 );
-			string new_pathname = temp_dir + new_name;
-			File.Move( old_pathname, new_pathname );
-			CM07.ImportFileIntoZdata( new_pathname, true, true );
+			// Extension 0 is always copied. As SetTexture also writes extension 1 for environments
+			// 0 and 3 in UCL07 mode, the clone gets that one too.
+			int lastExt = ( CM07.m_IsUCL07 && ( env == 0 || env == 3 ) ) ? 1 : 0;
+			for ( int ext = 0; ext <= lastExt; ext++ )
+			{
+				string texture_name = this.GetTextureName( env, CM07.m_IsUCL07, ext );
+				string temp_dir = CM07.m_LaunchDir + "\\Templates\\";
+				if ( !CM07.ExportFileFromZdata( texture_name, temp_dir ) ) continue;
+				string old_pathname = temp_dir + texture_name;
+				if ( !File.Exists( old_pathname ) ) continue;
+				string new_name = GetTextureName( newId, env, CM07.m_IsUCL07, ext );
+				string new_pathname = temp_dir + new_name;
+				File.Move( old_pathname, new_pathname );
+				CM07.ImportFileIntoZdata( new_pathname, true, true );
+			}
 		}
 
 		private void CloneIcon( int newId )
@@ -297,9 +301,8 @@ namespace CreationMaster07
 		{
 			string covmapfile = GetCovmapName( m_stadiumid, env );
 			if ( covmapfile == null ) return false;
-			// The environment passed here is not remapped, so environment 4 imports as
-			// "covmap-42-4.fsh" rather than the "-0" name that GetCovmap reads.
-			return CM07.ImportBmpIntoZdata( "covmap-#-" + env.ToString( ) + ".fsh", m_stadiumid, bitmap );
+			// Environment 4 is remapped to 0, so it imports under the "-0" name that GetCovmap reads.
+			return CM07.ImportBmpIntoZdata( "covmap-#-" + ( env == 4 ? 0 : env ).ToString( ) + ".fsh", m_stadiumid, bitmap );
 		}
 
 		public void DeleteCovmap( int env )
