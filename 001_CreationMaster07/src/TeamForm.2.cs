@@ -58,6 +58,7 @@ namespace CreationMaster07
 			comboPrimaryPlayers.Items.Clear();
 			comboSecondaryPlayers.Items.Clear();
 			comboStadiums.Items.Clear();
+			comboTeamCountry.Items.Clear();
 			comboTeamFormation.Items.Clear();
 			comboTrainingStadium.Items.Clear();
 			comboYouthPlayers.Items.Clear();
