@@ -280,7 +280,7 @@ namespace CreationMaster07
 		{
 			Tournament tmp = new Tournament(tournamentid);
 			// BinarySearch only works while the list is sorted by tournament id, which
-			// AddNewTournament and Save keep up; after ReplaceTournament or ChangeTournamentId the
+			// AddNewTournament, ChangeTournamentId and Save keep up; after ReplaceTournament the
 			// order may be off until the next sort.
 			int index = this.BinarySearch( tmp, s_TournamentComparer );
 
@@ -573,6 +573,9 @@ namespace CreationMaster07
 				}
 			}
 			#endregion
+
+			//keep the list sorted by id
+			this.Sort( s_TournamentComparer );
 
 			return newId;
 		}
