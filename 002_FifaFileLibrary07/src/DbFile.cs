@@ -84,9 +84,8 @@ namespace FifaFileLibrary07
 		//-----------------------------------------------------------------
 		public bool Save(string fileName)
 		{
-			// OpenOrCreate does not truncate, so bytes past the new end of an existing longer file
-			// stay in place.
-			FileStream fs = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write);
+			// Create truncates an existing file, so no bytes past the new end remain.
+			FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.Write);
 			BinaryWriter bw  =new BinaryWriter(fs);
 
 			bw.Write(m_Fixed0);
