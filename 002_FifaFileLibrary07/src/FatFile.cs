@@ -238,9 +238,18 @@ namespace FifaFileLibrary07
 
 		public void RegenerateAndSave()
 		{
-			// The rebuild covers zdata_00 to zdata_98. The name and entry arrays must already have
-			// at least 99 slots, because they are not resized here.
+			// The rebuild covers zdata_00 to zdata_98. The name and entry arrays are grown to at
+			// least 99 slots when they are shorter.
 			m_NBigFiles = 99;
+			if (m_BigFileNames == null || m_BigFileNames.Length < m_NBigFiles)
+				Array.Resize(ref m_BigFileNames, m_NBigFiles);
+			if (m_JaggedFatEntries == null || m_JaggedFatEntries.Length < m_NBigFiles)
+				Array.Resize(ref m_JaggedFatEntries, m_NBigFiles);
+			for(int i=0; i<m_NBigFiles; i++)
+			{
+				if (m_JaggedFatEntries[i] == null)
+					m_JaggedFatEntries[i] = new FatEntry[0];
+			}
 
 			for(int i=0; i<m_NBigFiles; i++)
 			{
@@ -494,8 +503,8 @@ namespace FifaFileLibrary07
 				//open existing zdata
 				m_DeafultZdataFile = new FifaBigFile(m_DeafultZdataFileName);
 			}
-			// A new archive is created only when no instance is held yet.
-			if (m_DeafultZdataFile == null)	// if default zdata file has not been created before, create one
+			// A new archive is created when the file does not exist yet.
+			else	// if default zdata file has not been created before, create one
 			{
 				//create new zdata
 				m_DeafultZdataFile = this.CreateNewBigFile(bigFileNameOnly);
