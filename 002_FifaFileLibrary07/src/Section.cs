@@ -41,7 +41,7 @@ namespace FifaFileLibrary07
             m_Name = section.m_Name;
             foreach (Line srcLine in section)
             {
-                Line dstLine = new Line(this, srcLine.ToString());
+                Line dstLine = new Line(this, srcLine.ToString().TrimEnd('\r', '\n'));
                 this.Add(dstLine);
             }
             return null;
