@@ -90,6 +90,7 @@ namespace FifaFileLibrary07
 		public string SearchStringByKey(int key)
 		{
 			// Only the first key is set, so this is meant for single-key tables.
+			if(m_Records == null) return null;
 			Record SearchRecord = new Record(m_TableDescriptor);
 			SearchRecord.KeyField[0] = key;
 			int index = Array.BinarySearch(m_Records, SearchRecord, m_RecordComparer);
