@@ -109,6 +109,10 @@ namespace Tests
 			Assert.True(File.Exists(Path.Combine(export, "ball_0.fsh")));
 			Ui.Answer(() => Ui.Call(form, "menuExportArc_Click"), export, Ui.Click("Yes to all"));
 			Assert.Equal("A stand-in game folder.\r\n", File.ReadAllText(Path.Combine(export, "readme.txt")));
+			// A No for one file leaves the new files after it to be exported.
+			File.Delete(Path.Combine(export, "readme.txt"));
+			Ui.Answer(() => Ui.Call(form, "menuExportArc_Click"), export, Ui.Click("No"));
+			Assert.True(File.Exists(Path.Combine(export, "readme.txt")));
 		}
 
 		[Fact]
@@ -223,6 +227,9 @@ namespace Tests
 			Open("data");
 			Ui.Call(form, "menuPaste_Click");
 			Assert.True(File.Exists(Path.Combine(data, "Copy of a.txt")) && !File.Exists(Path.Combine(game, "Copy of a.txt")));
+			// What was cut is pasted once.
+			Ui.Call(form, "menuPaste_Click");
+			Assert.Equal("No files to paste", Assert.Single(Ui.Messages));
 			Select(Folder, "Copy of a.txt");
 			Ui.Call(form, "listDir_AfterLabelEdit", null, new LabelEditEventArgs(0, "b.txt"));
 			Assert.True(File.Exists(Path.Combine(data, "b.txt")));

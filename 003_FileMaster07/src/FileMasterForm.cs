@@ -1464,6 +1464,7 @@ namespace FileMaster07 {
 			{
 				string fileName = listBig.SelectedItems[i].Text;
 				string destFile = defaultFolder + "\\" + fileName;
+				export = true;
 				if (File.Exists(destFile))
 				{
 					// The prompt answers work as on import. Once "all" is chosen, later existing
@@ -1529,6 +1530,7 @@ namespace FileMaster07 {
 
 					int index = m_CurrentBigFile.GetArchivedFileIndex(name);
 					bool replacing = false;
+					import = true;
 					if (index>=0)
 					{
 						replacing = true;
@@ -1865,6 +1867,7 @@ namespace FileMaster07 {
 						string dest = m_CurrentFolder + "\\" + Path.GetFileName(m_WorkingList[i]);
 						File.Move(m_WorkingList[i],dest);
 					}
+					m_WorkingList = new string[0];
 				}
 				else
 				{
