@@ -88,7 +88,7 @@ namespace SoundMaster
 
 		public void Save(string fileName)
 		{
-			FileStream fw = new FileStream(fileName,FileMode.OpenOrCreate,FileAccess.Write);
+			FileStream fw = new FileStream(fileName,FileMode.Create,FileAccess.Write);
 			BinaryWriter w = new BinaryWriter(fw);
 			Save(w);
 			w.Close();
