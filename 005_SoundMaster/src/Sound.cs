@@ -110,9 +110,9 @@ namespace SoundMaster
 		}
 		public void Save(string fileName)
 		{
-			// OpenOrCreate does not truncate, so an older, longer file keeps its trailing bytes
+			// Create truncates an existing file, so no bytes of an older, longer file remain
 			// past the new data.
-			FileStream fw = new FileStream(fileName,FileMode.OpenOrCreate,FileAccess.Write);
+			FileStream fw = new FileStream(fileName,FileMode.Create,FileAccess.Write);
 			BinaryWriter w = new BinaryWriter(fw);
 			Save(w);
 			w.Close();
