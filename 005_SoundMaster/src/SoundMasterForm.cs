@@ -2738,6 +2738,7 @@ namespace SoundMaster
 					{
 						string asfName = baseName+".asf";
 						bool overwriteFile = File.Exists(m_AudioFolder + "\\" + asfName);
+						overwrite = true;
 
 						if (overwriteFile)
 						{
@@ -2829,6 +2830,7 @@ namespace SoundMaster
 				if (!this.IsWrongName(baseName, 12))
 				{
 					bool overwriteFile = File.Exists(m_AudioFolder + "\\" + asfName);
+					overwrite = true;
 
 					if (overwriteFile)
 					{
