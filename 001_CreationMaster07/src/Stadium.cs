@@ -301,8 +301,8 @@ namespace CreationMaster07
 		{
 			string covmapfile = GetCovmapName( m_stadiumid, env );
 			if ( covmapfile == null ) return false;
-			// Environment 4 is remapped to 0, so it imports under the "-0" name that GetCovmap reads.
-			return CM07.ImportBmpIntoZdata( "covmap-#-" + ( env == 4 ? 0 : env ).ToString( ) + ".fsh", m_stadiumid, bitmap );
+			// The name is GetCovmap's, so environment 4 imports under the "-0" name that it reads.
+			return CM07.ImportBmpIntoZdata( covmapfile, m_stadiumid, bitmap );
 		}
 
 		public void DeleteCovmap( int env )
