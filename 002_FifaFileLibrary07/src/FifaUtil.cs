@@ -131,7 +131,6 @@ namespace FifaFileLibrary07
 
 		public static string GetString(Table langTable, int stringId)
 		{
-			if (langTable.Records == null) return null;
 			return langTable.SearchStringByKey(stringId);
 		}
 		/// <summary>Changes the text of an id, or adds it; sort false leaves the sorting to the caller.</summary>
