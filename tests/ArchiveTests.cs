@@ -102,9 +102,14 @@ namespace Tests
 			FatFile fat = new FatFile(fatName);
 			Assert.False(fat.IsArchivedFilePresent("kit.fsh"));
 
-			// The first import makes zdata_40 (Min_Zdata), the first archive it may create.
+			// A default archive takes the imports until it is reset.
+			fat.SetDefaultZdata(0);
+			Assert.True(fat.ImportFile(Loose("readme.txt", new byte[] { 3 }), false, false));
+			fat.ResetDefaultZdata();
+			// The next import makes zdata_40 (Min_Zdata), the first archive it may create.
 			Assert.True(fat.ImportFile(Loose("kit.fsh", Text), false, true));
 			Assert.True(fat.ImportFile(Loose("ball.o", new byte[] { 5 }), true, false));
+			Assert.Equal(2, new FifaBigFile(Path.Combine(data, "zdata_40.big")).NFiles);
 			Assert.False(File.Exists(Path.Combine(dir, "ball.o")));
 			Assert.True(File.Exists(Path.Combine(data, "zdata_40.bh")));
 			Assert.True(fat.IsArchivedFilePresent("kit.fsh"));
@@ -113,6 +118,7 @@ namespace Tests
 			string export = Directory.CreateDirectory(Path.Combine(dir, "export")).FullName;
 			Assert.True(fat.ExportFile("ball.o", export));
 			Assert.Equal(new byte[] { 5 }, File.ReadAllBytes(Path.Combine(export, "ball.o")));
+			Assert.True(fat.ExportFile("readme.txt", export));
 
 			Assert.True(fat.DeleteFile("kit.fsh"));
 			Assert.False(new FatFile(fatName).IsArchivedFilePresent("kit.fsh"));

@@ -134,7 +134,15 @@ namespace Tests
 			Assert.Equal("new text", new StreamReader(Archive("zdata_00.big").GetArchivedFile("readme.txt").GetStreamReader().BaseStream).ReadToEnd());
 			FatFile fat = new FatFile(Path.Combine(data, "fifa.fat"));
 			Assert.True(fat.IsArchivedFilePresent("sub/flag_1.fsh"));
-			Assert.Equal(4, new BinaryReader(File.OpenRead(Path.Combine(data, "zdata_00.bh"))).ReadBytes(12)[11]);
+			Assert.Equal(4, File.ReadAllBytes(Path.Combine(data, "zdata_00.bh"))[11]);
+
+			// Into a nested archive, the .bh and the index of the outer archive follow.
+			Open("data", "zdata_01.big", "hdr_eng.big");
+			Ui.Answer(() => Ui.Call(form, "menuImportArc_Click"), Path.Combine(import, "sub", "flag_1.fsh"));
+			string[] index = { Path.Combine(data, "zdata_01.bh"), Path.Combine(data, "fifa.fat") };
+			byte[][] written = index.Select(File.ReadAllBytes).ToArray();
+			new FatFile(index[1]).RegenerateAndSave();
+			Assert.Equal(index.Select(File.ReadAllBytes), written);
 		}
 
 		[Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Linq;
 using FifaFileLibrary07;
 using Xunit;
 using Record = FifaFileLibrary07.Record;
@@ -112,20 +111,24 @@ namespace Tests
 		{
 			string a = Path.Combine(dir, "a.ini"), b = Path.Combine(dir, "b.ini");
 			File.WriteAllText(a, "// settings\r\n[Game]\r\nmax goals = 5 // per match\r\n");
-			File.WriteAllText(b, "[Audio]\r\nVOLUME=80\r\n");
+			File.WriteAllText(b, "[Audio]\r\nVOLUME=80\r\n[Empty]\r\n[Video]\r\nW=1\r\n");
 			FifaConfiguration configuration = new FifaConfiguration();
 			configuration.Add(new IniFile(a));
 			configuration.Add(new IniFile(b));
 			Assert.Equal("5", configuration.SearchParameter("maxgoals").Value);
 			configuration.SearchParameter("VOLUME").Value = "60";
-			((IniFile)configuration[1]).Save(b);
-			Assert.Equal("[Audio]\r\nVOLUME=60\r\n", File.ReadAllText(b));
+			IniFile audio = (IniFile)configuration[1];
+			Assert.NotNull(audio.SearchSection("[Empty]"));
+			audio.Save();
+			Assert.Equal("[Audio]\r\nVOLUME=60\r\n[Empty]\r\n[Video]\r\nW=1\r\n", File.ReadAllText(b));
 
-			// Through a FifaFile, the text is written back into the file it came from.
+			// Through a FifaFile, the text is written back into the file it came from; the sections
+			// of a duplicated file that it lacks come after its own.
 			IniFile ini = new IniFile(new FifaFile(a, false));
 			ini.SearchParameter("maxgoals").Value = "7";
+			ini.Duplicate(audio);
 			ini.Save();
-			Assert.Equal("// settings\r\n[Game]\r\nmaxgoals=7 // per match\r\n", File.ReadAllText(a));
+			Assert.Equal("// settings\r\n[Game]\r\nmaxgoals=7 // per match\r\n[Audio]\r\nVOLUME=60\r\n[Empty]\r\n[Video]\r\nW=1\r\n", File.ReadAllText(a));
 		}
 
 		[Fact]
@@ -136,11 +139,13 @@ namespace Tests
 			MemoryStream data = new MemoryStream();
 			using (BinaryWriter w = new BinaryWriter(data))
 			{
-				// Table 1 (players): two records of the base player, one sharing its string, one with its own.
-				w.Write(4); w.Write(1); w.Write(32);
-				w.Write(2); w.Write(db.Table[1].TableDescriptorOffset);
+				// Table 1 (players): two records of the base player, one sharing its string, one with its
+				// own, and a player of the career only, whose string is in the career file too.
+				w.Write(4); w.Write(1); w.Write(44);
+				w.Write(3); w.Write(db.Table[1].TableDescriptorOffset);
 				w.Write(5); w.Write(db.Table[1].Records[0].PtrToStringField[0]); w.Write(31);
 				w.Write(5); w.Write(0x01000000); w.Write(20);
+				w.Write(6); w.Write(0x01000000); w.Write(19);
 				w.Write(4); w.Write(new byte[] { (byte)'N', (byte)'e', (byte)'w', 0 });
 				w.Write(1); w.Write((byte)1); w.Write(new byte[3]);
 			}
@@ -157,11 +162,11 @@ namespace Tests
 				w.Write(new byte[4]);
 				w.Write(tables);
 			}
-			CareerFile career = new CareerFile(path, db);
-			career.Save(copy);
-			// Save moves past the last alignment bytes without writing them.
-			byte[] original = File.ReadAllBytes(path);
-			Assert.Equal(original.Take(original.Length - 3), File.ReadAllBytes(copy));
+			CareerFile career = new CareerFile(path);
+			career.BaseDbFile = db;
+			Assert.True(career.Load(path));
+			Assert.True(career.Save(copy));
+			Assert.Equal(File.ReadAllBytes(path), File.ReadAllBytes(copy));
 		}
 
 		[Fact]
@@ -190,7 +195,7 @@ namespace Tests
 			Assert.Equal(16, s.Position);
 			Assert.Equal(24, s.Length);
 			BinaryReader r = new BinaryReader(new MemoryStream(s.ToArray()));
-			Assert.Equal("abcdefg", FifaUtil.ReadNullTerminatedByteArray(r, 8));
+			Assert.Equal("abcdefgh", FifaUtil.ReadNullTerminatedByteArray(r, 8));
 			Assert.Equal("", FifaUtil.ReadNullTerminatedByteArray(r, 4));
 			Assert.Equal("xyz", FifaUtil.ReadString(r, 20));
 			Assert.Equal(9, r.ReadInt32());

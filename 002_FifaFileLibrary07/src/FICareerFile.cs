@@ -44,12 +44,12 @@ namespace FifaFileLibrary07
         }
 
         /// <summary>
-        /// Without a base database Load cannot size its table array, so this form needs BaseDbFile
-        /// set before any load.
+        /// Without a base database Load cannot size its table array, so this form only records the
+        /// name: the caller sets BaseDbFile, then calls Load.
         /// </summary>
         public CareerFile(string careerFileName)
         {
-            InitCareerFile(careerFileName, null);
+            m_FileName = careerFileName;
         }
 
         public CareerFile(string careerFileName, string dbFileName)
@@ -210,7 +210,7 @@ namespace FifaFileLibrary07
             w.Close();
             f.Close();
 
-            return false;
+            return true;
         }
     }
 
@@ -406,7 +406,8 @@ namespace FifaFileLibrary07
             }
 
             // Ci spostiamo alla fine dell'area dei record
-            w.BaseStream.Position = (w.BaseStream.Position + 3) & ~3;
+            while ((w.BaseStream.Position & 3) != 0)
+                w.Write((byte)0x00);
 
             for (int i = 0; i < m_PaddingSize; i++)
                 w.Write((byte)0x00);
@@ -529,11 +530,8 @@ namespace FifaFileLibrary07
 
                     // Leggo la stringa analoga dalla parte Database
                     if (m_AliasRecord == null)
-                    {
                         oldRecord = false;
-                        StringField[i] = "";
-                    }
-                    else if (PtrToStringField[i] != m_AliasRecord.PtrToStringField[i])
+                    if (m_AliasRecord == null || PtrToStringField[i] != m_AliasRecord.PtrToStringField[i])
                     {
                         int stringloc = (PtrToStringField[i] & 0x00FFFFFF) + m_CareerTable.StringBasePointer;
                         StringField[i] = FifaUtil.ReadString(r, stringloc);
@@ -543,7 +541,7 @@ namespace FifaFileLibrary07
                 }
             }
 
-            // False when no base record has these keys; such strings are left empty.
+            // False when no base record has these keys; such strings come from the career string area.
             return oldRecord;
         }
     }

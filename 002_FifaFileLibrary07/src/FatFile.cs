@@ -433,9 +433,7 @@ namespace FifaFileLibrary07
 		{
 			int	fileHash = FifaUtil.ComputeHash(fileName);
 
-			// The loop stops at 1, so archive 0 is never returned. Import, delete and export never
-			// pick it through this lookup.
-			for(int i=m_NBigFiles-1; i>=1; i--)
+			for(int i=m_NBigFiles-1; i>=0; i--)
 			{
 				for(int j=0; j<m_JaggedFatEntries[i].Length; j++)
 				{
@@ -516,6 +514,7 @@ namespace FifaFileLibrary07
 		public void ResetDefaultZdata()
 		{
 			m_DeafultZdataFile = null;
+			m_DeafultZdataFileName = null;
 		}
 
 		/// <summary>

@@ -72,12 +72,12 @@ namespace FifaFileLibrary07
 			int end = Array.IndexOf(bytes, (byte)0);
 			return s_Encoding.GetString(bytes, 0, end < 0 ? bytes.Length : end);
 		}
-		/// <summary>Writes exactly length bytes: the text, cut to length-1 bytes, then zeros.</summary>
+		/// <summary>Writes exactly length bytes: the text, cut to length bytes, then zeros.</summary>
 		public static void WriteNullTerminatedByteArray(BinaryWriter w, string s, int length)
 		{
 			byte[] bytes = new byte[length];
 			byte[] text = s_Encoding.GetBytes(s == null ? "" : s);
-			Array.Copy(text, bytes, Math.Min(text.Length, length - 1));
+			Array.Copy(text, bytes, Math.Min(text.Length, length));
 			w.Write(bytes);
 		}
 		//-----------------------------------------------------------------

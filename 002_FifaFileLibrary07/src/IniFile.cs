@@ -81,11 +81,15 @@ namespace FifaFileLibrary07
         }
 
         /// <summary>
-        /// Writes into the FifaFile given to the constructor, so an instance built from a text file
-        /// name has no target here.
+        /// Writes into the FifaFile given to the constructor, or into the text file it was built from.
         /// </summary>
         public void Save()
         {
+            if (m_FifaFile == null)
+            {
+                Save(m_TextFileName);
+                return;
+            }
             // Writer size hint assuming about 80 characters per line, e.g. 3 sections of 10 lines
             // give 2400.
             int count = CountLines() * 80;
@@ -215,12 +219,18 @@ namespace FifaFileLibrary07
         /// <param name="srcIniFile"></param>
         public void Duplicate(IniFile srcIniFile)
         {
-            // Only sections whose names already exist here are replaced; other source sections are
-            // not added. Each gets a fresh copy, so no Line objects are shared.
+            // Sections whose names exist here are replaced in place; the others are added at the
+            // end. Each gets a fresh copy, so no Line objects are shared.
             foreach (Section srcSection in srcIniFile)
             {
                 Section dstSection = srcIniFile.CloneSection(srcSection.Name );
-                this.ReplaceSection( srcSection.Name, dstSection);
+                if (SearchSection(srcSection.Name) != null)
+                    this.ReplaceSection( srcSection.Name, dstSection);
+                else
+                {
+                    dstSection.ParentIniFile = this;
+                    this.Add(dstSection);
+                }
             }
 
         }

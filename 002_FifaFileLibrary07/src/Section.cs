@@ -53,9 +53,9 @@ namespace FifaFileLibrary07
         /// </summary>
         public string Load(StreamReader r)
         {
-            // Becomes true after the first line of any kind. Only a header on the very first line
-            // names this section, and any later header ends it.
-            bool gotHeader = false;
+            // True once this section has its name or any line. Only a header on the very first line
+            // of an unnamed section names it, and any later header ends it.
+            bool gotHeader = m_Name != null && m_Name != "";
             string line = null;
 
             do

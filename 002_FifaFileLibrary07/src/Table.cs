@@ -82,6 +82,7 @@ namespace FifaFileLibrary07
 		public Record SearchByKeys(Record r)
 		{
 			// Binary search needs the records sorted by key, as after a save or SortByKeys.
+			if(m_Records == null) return null;
 			int index = Array.BinarySearch(this.Records, r, m_RecordComparer);
 			if(index < 0)return null;
 			return Records[index];

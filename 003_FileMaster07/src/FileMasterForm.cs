@@ -1098,24 +1098,23 @@ namespace FileMaster07 {
 		}
 
 		/// <summary>
-		/// Index files are looked up next to the file that really exists on disk, so for a nested
-		/// archive this is the outer archive's folder. When no fifa.fat is there, nothing is
-		/// written and the archive change stands alone. The Bh file is saved before the Fat is
-		/// updated.
+		/// Index files belong to the file that really exists on disk, so for a nested archive this
+		/// is the outer archive. When no fifa.fat is beside it, nothing is written and the archive
+		/// change stands alone. The Bh file is saved before the Fat is updated.
 		/// </summary>
 		private void UpdateFatBh() {
-			string filename = m_CurrentBigFile.PhysicalName;
+			FifaBigFile bigFile = m_CurrentBigFile;
 			if (m_CurrentBigFile.Archive != null) 
 			{
-				filename = m_CurrentBigFile.Archive.PhysicalName;
+				bigFile = m_CurrentBigFile.Archive;
 			}
-			string fat = Path.GetDirectoryName(filename) + "\\fifa.fat";
+			string fat = Path.GetDirectoryName(bigFile.PhysicalName) + "\\fifa.fat";
 			if (File.Exists(fat))
 			{
-				BhFile bh = new BhFile(m_CurrentBigFile, true);
+				BhFile bh = new BhFile(bigFile, true);
 				bh.Save();
 				FatFile fatFile = new FatFile(fat);
-				fatFile.UpdateBig(m_CurrentBigFile);
+				fatFile.UpdateBig(bigFile);
 				fatFile.Save();
 			}
 		}
