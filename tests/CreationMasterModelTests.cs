@@ -54,6 +54,9 @@ namespace Tests
 			Assert.Same(CM07.m_TournamentList[0], red.m_League.m_Tournament);
 			Assert.Equal(1, CM07.m_RefereeList.m_NRefereeKits);
 			Assert.Equal(Color.FromArgb(200, 0, 0), CM07.m_ColorList[1]);
+			// Stadium rows out of id order are found by id all the same.
+			CM07.m_FifaDbFile.Table[TI.stadiums].ExchangeRecords(0, 1);
+			Assert.Equal("North Park", new StadiumList(CM07.m_FifaDbFile, CM07.m_LangDbFile).SearchStadium(1).ToString());
 		}
 
 		[Fact]
@@ -181,8 +184,8 @@ namespace Tests
 			}
 		}
 
-		// A patch of the Red Team (under another name unless keepTeamName), its two players under
-		// other surnames, and its game logo, zipped as the loader reads it.
+		// A patch of the Red Team (under another name unless keepTeamName) as Southland's national
+		// team, its two players under other surnames, and its game logo, zipped as the loader reads it.
 		string MakePatch(bool keepTeamName)
 		{
 			string files = Path.Combine(dir, "patch" + keepTeamName);
@@ -190,6 +193,10 @@ namespace Tests
 			foreach (int t in new[] { TI.teams, TI.teamwrite, TI.teamplayerlinks, TI.teamkits })
 				fifa.Tables.Add(CM07.m_FifaDbFile.Table[t].ConvertToDataTable(new[] { 1 }));
 			fifa.Tables.Add(CM07.m_FifaDbFile.Table[TI.players].ConvertToDataTable(new[] { 1, 3 }));
+			DataTable international = CM07.m_FifaDbFile.Table[TI.international_ids].ConvertToDataTable(new[] { 3 });
+			fifa.Tables.Add(international);
+			international.Rows[0][0] = 1;
+			international.Rows[0][1] = 2;
 			lang.Tables.Add(CM07.m_LangDbFile.Table[TI.lang].ConvertToDataTable());
 			foreach (DataSet set in new[] { fifa, lang })
 				foreach (DataTable table in set.Tables)
@@ -224,6 +231,8 @@ namespace Tests
 			Assert.True(green.m_Roster.Cast<TeamPlayer>().All(tp => tp.m_playerid >= 200000));
 			Assert.Equal("Stone Anna", green.m_PlayerCaptain.ToString());
 			Assert.Equal("North Park", green.m_Stadium.ToString());
+			Assert.True(green.IsNationalTeam());
+			Assert.Equal("Southland", green.m_Country.ToString());
 			Assert.True(green.m_IsKitUsed[0] && green.m_IsKitUsed[1]);
 			Assert.NotNull(CM07.GetBmpFromZdata(Team.GameLogoFileName(green.m_teamid), 0));
 			Assert.Equal(new[] { "Jones Carl", "Smith Anna" }, RosterNames(TeamOf(1)));
@@ -246,6 +255,7 @@ namespace Tests
 			form.ImportPatch();
 			Assert.Equal(new[] { "Moss Carl", "Stone Anna" }, RosterNames(TeamOf(1)));
 			Assert.Equal(anna, TeamOf(1).m_captain);
+			Assert.False(PlayerOf(1).IsPlayingFor(TeamOf(1)));
 			Assert.Equal(3, CM07.m_TeamList.Count);
 		}
 	}

@@ -47,6 +47,10 @@ namespace Tests
 			TeamControl<NumericUpDown>("numericInitialBudget").Value = 5000;
 			foreach (string page in new[] { "pageTeamRoster", "pageTeamFormation", "pageTeamKits", "pageTeamAssets", "pageTeamGeneric" })
 				Show(tabs, page);
+			// A kit ticked as used is made, while the kit page goes on showing the home kit.
+			TeamControl<CheckBox>("checkGkKit").Checked = true;
+			Assert.NotNull(CM07.m_TeamList.SearchTeam(1).m_Kits[2]);
+			Assert.Same(CM07.m_TeamList.SearchTeam(1).m_Kits[0], Ui.Field<Kit>(Teams, "m_CurrentKit"));
 
 			// A player from the roster, renamed; the tree follows.
 			Show(tabs, "pageTeamRoster");
@@ -58,6 +62,12 @@ namespace Tests
 			Assert.Equal("Smythe Anna", Tree.SelectedNode.Text);
 			Show(PlayerControl<TabControl>("tabEditPlayer"), "pagePlayerAttributes");
 			PlayerControl<TrackBar>("trackAcceleration").Value = 88;
+			// A mental mean typed low moves only the sliders that can go that low.
+			PlayerControl<TrackBar>("trackLeadership").Value = 25;
+			PlayerControl<TrackBar>("trackPotential").Value = 50;
+			PlayerControl<TrackBar>("trackPlayerComposure").Value = 40;
+			PlayerControl<NumericUpDown>("numericMentalSkills").Value = 30;
+			Assert.Equal(new[] { 25, 42, 32 }, new[] { "trackLeadership", "trackPotential", "trackPlayerComposure" }.Select(t => PlayerControl<TrackBar>(t).Value));
 			// And back to a team he plays for.
 			Ui.Call(Players, "listViewPlayingTeams_DoubleClick");
 
@@ -167,6 +177,7 @@ namespace Tests
 			Assert.DoesNotContain(Tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>(), n => ((Player)n.Tag).m_playerid == 3);
 
 			Show(tabs, "pageTeamFormation");
+			Assert.Equal(red.m_withoutball, TeamControl<DomainUpDown>("domainWithoutBall").SelectedIndex);
 			TeamControl<ComboBox>("comboTeamFormation").SelectedIndex = 1;
 			Assert.Equal("4-3-3", red.m_Formation.ToString());
 			Label bruno = Ui.Find<Label>(Teams, l => l.Name.StartsWith("labelPos") && l.Tag is TeamPlayer && ((TeamPlayer)l.Tag).m_playerid == 2);

@@ -1309,6 +1309,11 @@ namespace CreationMaster07
 						{
 							team.m_country_id = CM07.m_PatchLoaderForm.CrossReference("Country", internationalTeamsRecord.IntField[0]);
 							team.SearchCountry();
+							if (team.m_Country != null)
+							{
+								team.m_Country.SetNationalTeam(team, team.m_teamid);
+								team.SetNationalTeam(team.m_Country);
+							}
 						}
 					}
 				}
@@ -1339,9 +1344,9 @@ namespace CreationMaster07
 
 				if (teamPlayerLinksTable != null && CM07.m_PatchLoaderForm.checkTeamLinkedPlayers.Checked)
 				{
-					// The roster is replaced, not merged. It is cleared even if the patch lists no
-					// players for this team.
-					team.m_Roster.Clear();
+					// The roster is replaced, not merged. Its players are let free even if the patch
+					// lists no players for this team.
+					team.LetFreeAllPlayers();
 					foreach (DataRow teamPlayerLinksRow in teamPlayerLinksTable.Rows)
 					{
 						Record teamPlayerLinksRecord = new Record(CM07.m_FifaDbFile.TableDescriptor[TI.teamplayerlinks]);

@@ -304,7 +304,7 @@ namespace CreationMaster07
         int nuevoValor;
 
         nuevoValor = this.trackLeadership.Value + delta;
-        if ((nuevoValor >= 1) && (nuevoValor < 99))
+        if ((nuevoValor >= this.trackLeadership.Minimum) && (nuevoValor < 99))
         {
           this.trackLeadership.Value = nuevoValor;
         }

@@ -260,6 +260,7 @@ namespace CreationMaster07
 	Referee referee = new Referee(r);
 	this.Add(referee);
       }
+      this.Sort(s_RefereeComparer);
 
       // A country link replaces the Country derived from nationality, but m_nationality keeps its
       // old value. Links to unknown referee ids are ignored.
@@ -294,8 +295,8 @@ namespace CreationMaster07
     }
 
     /// <summary>
-    /// BinarySearch only works while the list is sorted by m_refereeid. Add and Sort together keep
-    /// that order, and the order of loaded records is kept as read.
+    /// BinarySearch only works while the list is sorted by m_refereeid. Loading, Add and Sort keep
+    /// that order.
     /// </summary>
     public Referee SearchReferee(int refereeid)
     {

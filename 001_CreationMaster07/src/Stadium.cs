@@ -558,8 +558,7 @@ namespace CreationMaster07
 		{
 			Table fifaStadiums = fifaDbFile.Table[TI.stadiums];
 			Table langTable = langDbFile.Table[TI.lang];
-			// Rows are added in table order. Binary search assumes the table is already sorted by
-			// id, and the first Add, Delete or Save re-sorts the list.
+			// Rows are added in table order, then sorted by id for the binary search.
 			this.Capacity = fifaStadiums.NRecords;
 			for ( int rec = 0; rec < fifaStadiums.NRecords; rec++ )
 			{
@@ -568,6 +567,7 @@ namespace CreationMaster07
 				stadium.m_LocalName = FifaUtil.GetStadiumName( langTable, stadium.m_stadiumid );
 				this.Add( stadium );
 			}
+			this.Sort( s_StadiumComparer );
 		}
 
 		public Stadium SearchStadium( int stadiumid )

@@ -269,7 +269,7 @@ namespace CreationMaster07
 			m_CurrentTeam.m_IsKitUsed[slot] = check.Checked;
 			radio.Enabled = check.Checked;
 			if (check.Checked && m_CurrentTeam.m_Kits[slot] == null)
-				m_CurrentTeam.m_Kits[slot] = m_CurrentKit = new Kit(m_CurrentTeam.m_teamid, slot);
+				m_CurrentTeam.m_Kits[slot] = new Kit(m_CurrentTeam.m_teamid, slot);
 		}
 
 		private void checkUclHomeKit_CheckedChanged(object sender, EventArgs e) { UseKit(17, checkUclHomeKit, radioUclHomeKit); }

@@ -698,9 +698,8 @@ namespace CreationMaster07
 		}
 
 		/// <summary>
-		/// Ticking a kit as used makes sure its slot holds a Kit. This also makes the new kit the
-		/// current one, but the kit page is not reloaded. Unticking keeps the Kit object and only
-		/// clears m_IsKitUsed.
+		/// Ticking a kit as used makes sure its slot holds a Kit; the radio buttons make a kit the
+		/// current one. Unticking keeps the Kit object and only clears m_IsKitUsed.
 		/// </summary>
 		private void checkHomeKit_CheckedChanged(object sender, System.EventArgs e)
 		{
@@ -708,7 +707,7 @@ namespace CreationMaster07
 			radioHomeKit.Enabled = checkHomeKit.Checked;
 			if( checkHomeKit.Checked && m_CurrentTeam.m_Kits[0] == null)
 			{
-				m_CurrentTeam.m_Kits[0] = m_CurrentKit = new Kit(m_CurrentTeam.m_teamid, 0);
+				m_CurrentTeam.m_Kits[0] = new Kit(m_CurrentTeam.m_teamid, 0);
 			}
 		}
 
@@ -718,7 +717,7 @@ namespace CreationMaster07
 			radioAwayKit.Enabled = checkAwayKit.Checked;
 			if( checkAwayKit.Checked && m_CurrentTeam.m_Kits[1] == null)
 			{
-				m_CurrentTeam.m_Kits[1] = m_CurrentKit = new Kit(m_CurrentTeam.m_teamid, 1);
+				m_CurrentTeam.m_Kits[1] = new Kit(m_CurrentTeam.m_teamid, 1);
 			}
 		}
 
@@ -728,7 +727,7 @@ namespace CreationMaster07
 			radioGoalkeeperKit.Enabled = checkGkKit.Checked;
 			if( checkGkKit.Checked && m_CurrentTeam.m_Kits[2] == null)
 			{
-				m_CurrentTeam.m_Kits[2] = m_CurrentKit = new Kit(m_CurrentTeam.m_teamid, 2);
+				m_CurrentTeam.m_Kits[2] = new Kit(m_CurrentTeam.m_teamid, 2);
 			}
 		}
 
@@ -738,7 +737,7 @@ namespace CreationMaster07
 			radioThirdKit.Enabled = checkThirdKit.Checked;
 			if( checkThirdKit.Checked && m_CurrentTeam.m_Kits[3] == null)
 			{
-				m_CurrentTeam.m_Kits[3] = m_CurrentKit = new Kit(m_CurrentTeam.m_teamid, 3);
+				m_CurrentTeam.m_Kits[3] = new Kit(m_CurrentTeam.m_teamid, 3);
 			}
 			// The third kit also has a matching entry in the reward list, added on tick and
 			// removed on untick.
@@ -758,7 +757,7 @@ namespace CreationMaster07
 			radioTrainingKit.Enabled = checkTrainingKit.Checked;
 			if( checkTrainingKit.Checked && m_CurrentTeam.m_Kits[6] == null)
 			{
-				m_CurrentTeam.m_Kits[6] = m_CurrentKit = new Kit(m_CurrentTeam.m_teamid, 6);
+				m_CurrentTeam.m_Kits[6] = new Kit(m_CurrentTeam.m_teamid, 6);
 			}
 		}
 

@@ -232,6 +232,7 @@ namespace CreationMaster07
 			domainDefenseTactics1.SelectedIndex = m_CurrentTeam.m_defensetactic1 - 5;
 			domainDefenseTactics2.SelectedIndex = m_CurrentTeam.m_defensetactic2 - 5;
 			domainMentality.SelectedIndex = m_CurrentTeam.m_teammentality - 1;
+			domainWithoutBall.SelectedIndex = m_CurrentTeam.m_withoutball;
 
 			InitListViewRoster(m_CurrentTeam.m_Roster);
 			InitVisualFormation(m_CurrentTeam.m_Roster);

@@ -140,9 +140,9 @@ namespace CreationMaster07
             if (m_CountryId == 9999)
             { m_Country = null; return; }
             m_Country = CM07.m_CountryList.SearchNationalTeamId(m_CountryId);
-            // Unknown national team ids are reset to 0, not to 9999.
+            // Unknown national team ids become the no-country marker.
             if (m_Country == null)
-            { m_CountryId = 0; }
+            { m_CountryId = 9999; }
         }
 
         public Tournament()
@@ -382,7 +382,7 @@ namespace CreationMaster07
         public Rtsg m_Rtsg;
         public int m_GroupId;
         public int m_NSquads;
-        public Squad[] m_Squads = new Squad[32];
+        public Squad[] m_Squads = new Squad[256];
         public Turn m_Turn;
         private string m_String;
 

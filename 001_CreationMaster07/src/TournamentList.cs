@@ -156,9 +156,8 @@ namespace CreationMaster07
 						break;
 					}
 
-					// Squads beyond 32 in one group are still consumed by the cursor but are
-					// dropped, so they are lost when the list is saved.
-					if ( group.m_NSquads < 32 )
+					// A group holds the 256 squads of the 8-bit squad field.
+					if ( group.m_NSquads < 256 )
 					{
 						squad = new Squad(curRtsg2);
 						squad.m_Group		= group;
