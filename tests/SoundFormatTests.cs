@@ -68,12 +68,13 @@ namespace Tests
 		[Fact]
 		public void SpeechHeaderAndItsSoundsAreSplitRebuiltAndSaved()
 		{
-			// Three samples of 512, 256 and 1024 bytes with one option byte each, and a tail.
+			// A bio bank of player 123: three samples of 512, 256 and 1024 bytes with one option
+			// byte each, and a tail.
 			byte[] header = { 0x2a, 0, 0x7b, 0, 0x01, 3, 0xaa, 0xbb, 6, 0, 0, 0, 0, 0, 0x10, 0, 2, 0x12, 0, 3, 0x13, 0xde, 0xad, 0xbe, 0xef };
-			FifaFile hdr = File("pn00123.hdr", header);
+			FifaFile hdr = File("bio00123.hdr", header);
 			CommentaryHeader h = new CommentaryHeader(hdr);
 			Assert.Equal(new[] { 0, 2, 3 }, h.SampleStartBlock);
-			FifaFile dat = File("pn00123.dat", Stream(512).Concat(Stream(256)).Concat(Stream(1024)).ToArray());
+			FifaFile dat = File("bio00123.dat", Stream(512).Concat(Stream(256)).Concat(Stream(1024)).ToArray());
 			SoundCollection sounds = new SoundCollection(dat);
 			Assert.Equal(new[] { 512, 256, 1024 }, sounds.Cast<Sound>().Select(s => s.Length));
 
@@ -84,10 +85,13 @@ namespace Tests
 			sound.Load(asf);
 			sounds[1] = sound;
 			sounds.Save();
+			// A clone keeps its own start blocks.
+			CommentaryHeader clone = h.Clone();
 			h.Rebuild(sounds);
 			h.Save();
+			Assert.Equal(new[] { 0, 2, 3 }, clone.SampleStartBlock);
 			Assert.Equal(new[] { 0, 2, 5 }, new CommentaryHeader(hdr).SampleStartBlock);
-			byte[] saved = System.IO.File.ReadAllBytes(Path.Combine(dir, "pn00123.hdr"));
+			byte[] saved = System.IO.File.ReadAllBytes(Path.Combine(dir, "bio00123.hdr"));
 			Assert.Equal(8, saved[8]);
 			Assert.Equal(header.Skip(21), saved.Skip(21));
 			Assert.Equal(new[] { 512, 768, 1024 }, new SoundCollection(dat).Cast<Sound>().Select(s => s.Length));

@@ -111,6 +111,13 @@ namespace Tests
 			Ui.Answer(() => Ui.Call(form, "menuLoadChantsPatch_Click"), patch, Ui.Click("Yes to all"));
 			Assert.True(IsStream(Path.Combine(audio, "chant2.asf")));
 			Assert.Equal(3, chants.Items.Count);
+
+			// A chant whose sound, id or event is not listed keeps them when it is selected.
+			ChantHeader chant = (ChantHeader)chants.Items[0].Tag;
+			chant.Name = "gone"; chant.Id = 999; chant.Event = 5;
+			chants.Items[1].Selected = true;
+			chants.Items[0].Selected = true;
+			Assert.Equal(new object[] { "gone", 999, 5 }, new object[] { chant.Name, chant.Id, chant.Event });
 		}
 
 		/// <summary>Puts on the PATH an "audacity" that changes the WAV it is given, as a person editing it would.</summary>
@@ -147,6 +154,11 @@ namespace Tests
 		[Fact]
 		public void CommentaryBanksAndSamplesAreEditedImportedExportedAndSaved()
 		{
+			// Without its database, commentary opens all the same.
+			Start();
+			Ui.Call(form, "menuUseCep_Click");
+			Ui.Call(form, "menuEngComm_Click");
+			Assert.Equal(2, Banks().Length);
 			Start();
 			Ui.Call(form, "menuEngComm_Click");
 			Assert.Equal(new[] { "crowd", "pn00001 Smith, Anna (1)" }, Banks().OrderBy(n => n));
@@ -173,35 +185,42 @@ namespace Tests
 			// Speech: export a bank, import it under another player's name, clone, search, remove.
 			Bank("pn00001");
 			Ui.Call(form, "menuExportSpeech_Click");
-			File.Move(Path.Combine(export, "pn00001.hdr"), Path.Combine(export, "pn00009.hdr"));
-			File.Move(Path.Combine(export, "pn00001.dat"), Path.Combine(export, "pn00009.dat"));
-			Ui.Answer(() => Ui.Call(form, "menuImportSpeech_Click"), Path.Combine(export, "pn00009.hdr"));
-			Assert.Contains("pn00009 ", Banks());
+			File.Move(Path.Combine(export, "pn00001.hdr"), Path.Combine(export, "pn000021.hdr"));
+			File.Move(Path.Combine(export, "pn00001.dat"), Path.Combine(export, "pn000021.dat"));
+			Ui.Answer(() => Ui.Call(form, "menuImportSpeech_Click"), Path.Combine(export, "pn000021.hdr"));
+			Assert.Contains("pn000021 ", Banks());
 			// Imported again over that bank with another header, which the save keeps.
-			string hdr = Path.Combine(export, "pn00009.hdr");
+			string hdr = Path.Combine(export, "pn000021.hdr");
 			byte[] changed = File.ReadAllBytes(hdr);
 			changed[6] ^= 0x5A;
 			File.WriteAllBytes(hdr, changed);
 			Ui.Answer(() => Ui.Call(form, "menuImportSpeech_Click"), hdr, Ui.Click("Yes"));
 			// A sample imported into the imported bank before the save is saved with a header that fits the data.
-			Bank("pn00009");
+			Bank("pn000021");
 			Box("listSound").SelectedIndex = 0;
 			// A sample twice as long as the others, so that the next sample's start moves.
-			System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ffmpeg", "-y -loglevel error -f lavfi -i sine=duration=0.5 -ar 22050 \"" + Path.Combine(export, "pn00009_Sample_0.wav") + "\"") { UseShellExecute = false }).WaitForExit();
+			System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ffmpeg", "-y -loglevel error -f lavfi -i sine=duration=0.5 -ar 22050 \"" + Path.Combine(export, "pn000021_Sample_0.wav") + "\"") { UseShellExecute = false }).WaitForExit();
 			Ui.Call(form, "menuImportSound_Click");
 			Ui.Call(form, "menuSave_Click");
 			// A sample imported after the save is written by the next save.
-			File.Copy(Path.Combine(export, "pn00009_Sample_0.wav"), Path.Combine(export, "pn00009_Sample_1.wav"), true);
+			File.Copy(Path.Combine(export, "pn000021_Sample_0.wav"), Path.Combine(export, "pn000021_Sample_1.wav"), true);
 			Box("listSound").SelectedIndex = 1;
 			Ui.Call(form, "menuImportSound_Click");
 			Ui.Call(form, "menuSave_Click");
-			FifaFile saved9 = new FifaBigFile(new FifaBigFile(Path.Combine(audio, "audio.big")).GetArchivedFile("hdr_eng.big")).GetArchivedFile("pn00009.hdr");
+			FifaFile saved9 = new FifaBigFile(new FifaBigFile(Path.Combine(audio, "audio.big")).GetArchivedFile("hdr_eng.big")).GetArchivedFile("pn000021.hdr");
 			Assert.Equal(changed[6], saved9.GetBytes()[6]);
-			SoundCollection sounds = new SoundCollection(new FifaBigFile(Path.Combine(audio, "dat_eng.big")).GetArchivedFile("pn00009.dat"));
+			SoundCollection sounds = new SoundCollection(new FifaBigFile(Path.Combine(audio, "dat_eng.big")).GetArchivedFile("pn000021.dat"));
 			Assert.Equal(((Sound)sounds[0]).Length / 256, new CommentaryHeader(saved9).SampleStartBlock[1]);
 			Assert.Equal(((Sound)sounds[0]).Length, ((Sound)sounds[1]).Length);
+			// A player is found by his whole bank name: Rossi has none yet.
+			Ui.Answer(() => Ui.Call(form, "menuSearchPlayer_Click"), Player("Rossi"));
+			Assert.Equal("Player Not Found", Ui.Field<StatusBar>(form, "statusBar").Text);
+			// A player kept is not asked about again.
+			Ui.MessageButtons.Enqueue("No");
 			Ui.Call(form, "menuRemoveUnusedPlayers_Click");
-			Assert.DoesNotContain("pn00009 ", Banks());
+			Assert.Single(Ui.Messages);
+			Ui.Call(form, "menuRemoveUnusedPlayers_Click");
+			Assert.DoesNotContain("pn000021 ", Banks());
 			Bank("pn00001");
 			Ui.Answer(() => Ui.Call(form, "menuClonePlayer_Click"), Player("Rossi"));
 			Assert.Contains("pn00002 Rossi, Bruno (2)", Banks());
@@ -224,6 +243,16 @@ namespace Tests
 
 			Start();
 			Ui.Call(form, "menuEngComm_Click");
+			Bank("pn00002");
+			// Another language, cancelled, leaves this one open under its own names.
+			Ui.MessageButtons.Enqueue("Cancel");
+			Ui.Call(form, "menuItaComm_Click");
+			Ui.Call(form, "menuSave_Click");
+			Assert.Empty(Ui.Messages);
+			// Opened again, no bank is selected: Remove player removes nothing.
+			Ui.Call(form, "menuEngComm_Click");
+			Ui.Call(form, "menuRemovePlayer_Click");
+			Ui.Call(form, "menuSave_Click");
 			Assert.Equal(new[] { "crowd", "pn00001 Smith, Anna (1)", "pn00002 Rossi, Bruno (2)" }, Banks().OrderBy(n => n));
 			Assert.Equal(Dat("pn00001"), Dat("pn00002"));
 		}
@@ -236,6 +265,8 @@ namespace Tests
 			ListBox songs = Box("listSound");
 			Assert.Equal(40, songs.Items.Count);
 			Ui.Field<TextBox>(form, "textSongInfo1").Text = "typed before a song is chosen";
+			Ui.Call(form, "menuImportSong_Click");
+			Assert.Equal("No Song Selected", Ui.Field<StatusBar>(form, "statusBar").Text);
 			songs.SelectedIndex = 1;
 			Assert.Equal("Title 1", Ui.Field<TextBox>(form, "textSongInfo2").Text);
 			Ui.Field<TextBox>(form, "textSongInfo2").Text = "New title";
@@ -250,6 +281,12 @@ namespace Tests
 			Ui.Call(form, "menuEditSonh_Click");
 			Wait(() => !File.ReadAllBytes(Path.Combine(audio, "song02.sng")).SequenceEqual(before));
 
+			// An exit or a close, cancelled, keeps the songs open and asking.
+			Ui.MessageButtons.Enqueue("Cancel");
+			Ui.Call(form, "menuExit_Click");
+			Ui.MessageButtons.Enqueue("Cancel");
+			Ui.Call(form, "Close");
+			Assert.True(form.Visible);
 			// Closing with unsaved changes asks, and Yes saves the songs too.
 			Ui.Call(form, "menuClose_Click");
 			Start();

@@ -35,6 +35,7 @@ namespace Tests
 		public override void Dispose()
 		{
 			if (form != null) form.Dispose();
+			Ui.MessageButtons.Clear();
 			Environment.CurrentDirectory = cwd;
 			base.Dispose();
 		}
@@ -48,6 +49,8 @@ namespace Tests
 	public static class Ui
 	{
 		public static List<string> Messages = new List<string>();
+		/// <summary>The buttons that close the next message boxes, in turn; then their default one.</summary>
+		public static Queue<string> MessageButtons = new Queue<string>();
 
 		static Ui()
 		{
@@ -108,7 +111,9 @@ namespace Tests
 					{
 						FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 						Messages.Add(text == null ? f.Text : (string)text.GetValue(f));
-						f.BeginInvoke((Action)f.AcceptButton.PerformClick);
+						string name = MessageButtons.Count == 0 ? null : MessageButtons.Dequeue();
+						Button button = name == null ? (Button)f.AcceptButton : f.Controls.OfType<Button>().First(b => b.Text == name);
+						f.BeginInvoke((Action)button.PerformClick);
 					}
 					else if (answering.Contains(f)) continue;
 					else if (queue.Count == 0)

@@ -128,9 +128,11 @@ namespace SoundMaster
 
 		public CommentaryHeader Clone()
 		{
-			// This is a shallow copy, so the clone shares the arrays and the tail buffer with the
-			// original.
-			return (CommentaryHeader)this.MemberwiseClone();
+			// The clone gets its own arrays and tail buffer, so editing one leaves the other as it is.
+			CommentaryHeader clone = (CommentaryHeader)this.MemberwiseClone();
+			clone.m_Tail = new byte[256];
+			clone.Load(this);
+			return clone;
 		}
 
 		/// <summary>
@@ -146,12 +148,12 @@ namespace SoundMaster
 			m_SpeechId = r.ReadInt16();
 			m_PlayerId = r.ReadUInt16();
 			// For player headers the id is taken from the file name. For example, a name like
-			// "xx123" gives 123. The name must have at least 2 characters followed by digits, or
+			// "xx123" or "bio123" gives 123. The name must have its prefix followed by digits, or
 			// the conversion throws.
 			if (m_PlayerId != 0xffff)
 			{
-				// Take the player number from the name after its first two characters.
-				string s = m_Name.Substring(2,m_Name.Length-2);
+				// Take the player number from the name after its prefix.
+				string s = m_Name.Substring(m_Name.StartsWith("bio") ? 3 : 2);
 				int check = System.Convert.ToInt32(s);
 				if ((check & 0xffff) != (m_PlayerId & 0xffff)) m_PlayerId = check & 0xffff;
 			}

@@ -1990,6 +1990,7 @@ namespace SoundMaster
 
 		private void SetPlayerName(CommentaryHeader h)
 		{
+			if (m_Players == null) return;
 			string type = h.Name;
 			if (type.StartsWith("pn") || type.StartsWith("ab") || type.StartsWith("sb") || type.StartsWith("tp"))
 			{
@@ -2669,6 +2670,13 @@ namespace SoundMaster
 		}
 		private void ImportSong()
 		{
+			if (listSound.SelectedIndices.Count == 0)
+			{
+				m_UserMessages.ShowMessage(1005);
+				statusBar.Text = "No Song Selected";
+				return;
+			}
+
 			OpenFileDialog fileDialog = new OpenFileDialog();
 			fileDialog.InitialDirectory = this.m_ExportFolder;
 			fileDialog.Title = "Import Files";
@@ -2681,7 +2689,7 @@ namespace SoundMaster
 				string fullWavName = fileDialog.FileName;
 				if (fullWavName == null) return;
 
-				// This needs a song selected in listSound; m_SongHeader is set by that selection.
+				// m_SongHeader is set by the selection in listSound.
 				string baseName = m_SongHeader.Name;
 				string extension = Path.GetExtension(fullWavName);
 				string wavName = baseName+extension;
@@ -3186,7 +3194,8 @@ namespace SoundMaster
 
 		private void comboChantNames_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if (m_ChantHeader == null)
+			// Nothing selected (a name the list lacks) leaves the chant as it is.
+			if (m_ChantHeader == null || comboChantNames.SelectedIndex < 0)
 				return;
 
 			string newName = (string)comboChantNames.SelectedItem;
@@ -3305,6 +3314,12 @@ namespace SoundMaster
 
 		private void RemovePlayer()
 		{
+			if (m_CommentaryHeader == null)
+			{
+				m_UserMessages.ShowMessage(1004);
+				statusBar.Text = "No player selected - Ready";
+				return;
+			}
 			if (m_CommentaryHeader.IsPlayer)
 			{
 				DialogResult result = m_UserMessages.ShowMessage(4);
@@ -3343,11 +3358,11 @@ namespace SoundMaster
 
 			// Search it into the list
 			string searchHdrName = "pn"+id.ToString("D5");
-			// The search is by prefix, with the id padded to five digits. For example, id 42
+			// The search is by the whole name, with the id padded to five digits. For example, id 42
 			// searches for "pn00042".
 			foreach (CommentaryHeader h in m_CommentaryHeaders)
 			{
-				if (h.Name.StartsWith(searchHdrName))
+				if (h.Name == searchHdrName)
 				{
 					listSpeech.SelectedItem = h;
 					listSpeech.TopIndex = listSpeech.Items.IndexOf(listSpeech.SelectedItem);
@@ -3476,6 +3491,7 @@ namespace SoundMaster
 				// Application.Exit does not ask a second time.
 				m_OpenFileFlag = false;
 				if (AskAndSave())  Application.Exit();
+				else m_OpenFileFlag = true;
 			}
 			else
 				Application.Exit();
@@ -3526,46 +3542,34 @@ namespace SoundMaster
 
 		private void menuEngComm_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_eng.big";
-			m_DatBigFileName = "dat_eng.big";
-			OpenCommentary();
+			OpenCommentary("hdr_eng.big", "dat_eng.big");
 		}
 
 		private void menuItaComm_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_ita.big";
-			m_DatBigFileName = "dat_ita.big";
-			OpenCommentary();
+			OpenCommentary("hdr_ita.big", "dat_ita.big");
 		
 		}
 
 		private void menuFraComm_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_fre.big";
-			m_DatBigFileName = "dat_fre.big";
-			OpenCommentary();
+			OpenCommentary("hdr_fre.big", "dat_fre.big");
 		
 		}
 
 		private void menuGerComm_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_ger.big";
-			m_DatBigFileName = "dat_ger.big";
-			OpenCommentary();		
+			OpenCommentary("hdr_ger.big", "dat_ger.big");		
 		}
 
 		private void menuSpaComm_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_spa.big";
-			m_DatBigFileName = "dat_spa.big";
-			OpenCommentary();
+			OpenCommentary("hdr_spa.big", "dat_spa.big");
 		}
 
 		private void menuDutCommentary_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_dut.big";
-			m_DatBigFileName = "dat_dut.big";
-			OpenCommentary();
+			OpenCommentary("hdr_dut.big", "dat_dut.big");
 		}
 
 		
@@ -3591,7 +3595,7 @@ namespace SoundMaster
 		}
 
 
-		private void OpenCommentary()
+		private void OpenCommentary(string hdrBigFileName, string datBigFileName)
 		{
 			if (m_OpenFileFlag)
 			{
@@ -3603,6 +3607,11 @@ namespace SoundMaster
 					return;
 			}
 
+			m_HdrBigFileName = hdrBigFileName;
+			m_DatBigFileName = datBigFileName;
+			// Nothing of the commentary opened before stays selected.
+			m_CommentaryHeader = null;
+			m_CommentarySounds = null;
 			statusBar.Text = "Opening commentary ...";
 			m_AudioBig = new FifaBigFile(this.m_AudioFolder + "\\audio.big");
 			if (m_AudioBig == null)
@@ -3891,7 +3900,7 @@ namespace SoundMaster
 
 		private void comboIdentifier_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if (m_ChantHeader == null) return;
+			if (m_ChantHeader == null || comboIdentifier.SelectedIndex < 0) return;
 			string s = (string)comboIdentifier.SelectedItem;
 			int id = 0;
 			int i = comboChantType.SelectedIndex;
@@ -3939,7 +3948,7 @@ namespace SoundMaster
 
 		private void comboEvent_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if (m_ChantHeader == null) return;
+			if (m_ChantHeader == null || comboEvent.SelectedIndex < 0) return;
 			string s = (string)comboEvent.SelectedItem;
 			int id = 0;
 			int i = comboChantType.SelectedIndex;
@@ -4147,79 +4156,57 @@ namespace SoundMaster
 
 		private void menuBraComm_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_brp.big";
-			m_DatBigFileName = "dat_brp.big";
-			OpenCommentary();
+			OpenCommentary("hdr_brp.big", "dat_brp.big");
 		}
 
 		private void menuDanComm_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_dan.big";
-			m_DatBigFileName = "dat_dan.big";
-			OpenCommentary();
+			OpenCommentary("hdr_dan.big", "dat_dan.big");
 		}
 
 		private void menuGreComm_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_gre.big";
-			m_DatBigFileName = "dat_gre.big";
-			OpenCommentary();
+			OpenCommentary("hdr_gre.big", "dat_gre.big");
 		}
 
 		private void menuHunComm_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_hun.big";
-			m_DatBigFileName = "dat_hun.big";
-			OpenCommentary();
+			OpenCommentary("hdr_hun.big", "dat_hun.big");
 		}
 
 		private void menuKorComm_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_kor.big";
-			m_DatBigFileName = "dat_kor.big";
-			OpenCommentary();
+			OpenCommentary("hdr_kor.big", "dat_kor.big");
 		}
 
 		private void menuMexComm_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_mex.big";
-			m_DatBigFileName = "dat_mex.big";
-			OpenCommentary();
+			OpenCommentary("hdr_mex.big", "dat_mex.big");
 		}
 
 		private void menuNorComm_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_nor.big";
-			m_DatBigFileName = "dat_nor.big";
-			OpenCommentary();
+			OpenCommentary("hdr_nor.big", "dat_nor.big");
 		}
 
 		private void menuPolComm_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_pol.big";
-			m_DatBigFileName = "dat_pol.big";
-			OpenCommentary();
+			OpenCommentary("hdr_pol.big", "dat_pol.big");
 		}
 
 		private void menuPorComm_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_por.big";
-			m_DatBigFileName = "dat_por.big";
-			OpenCommentary();
+			OpenCommentary("hdr_por.big", "dat_por.big");
 		}
 
 		private void menuRusComm_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_rus.big";
-			m_DatBigFileName = "dat_rus.big";
-			OpenCommentary();
+			OpenCommentary("hdr_rus.big", "dat_rus.big");
 		}
 
 		private void menuSweComm_Click(object sender, System.EventArgs e)
 		{
-			m_HdrBigFileName = "hdr_swe.big";
-			m_DatBigFileName = "dat_swe.big";
-			OpenCommentary();
+			OpenCommentary("hdr_swe.big", "dat_swe.big");
 		}
 
 		private void menuRemoveUnusedPlayers_Click(object sender, System.EventArgs e)
@@ -4229,27 +4216,18 @@ namespace SoundMaster
 
 		private void RemoveUnusedPlayers()
 		{
-			bool repeat = false;
-			
-			do
+			// A copy is scanned, because RemovePlayer changes m_CommentaryHeaders and would break
+			// the running enumeration.
+			foreach(CommentaryHeader ch in m_CommentaryHeaders.ToArray())
 			{
-				repeat = false;
-				// After each removal the scan restarts, because RemovePlayer changes
-				// m_CommentaryHeaders and would break the running enumeration.
-				foreach(CommentaryHeader ch in m_CommentaryHeaders)
+				// An empty PlayerName comes from SetPlayerName when the id is not in the
+				// database.
+				if (ch.IsPlayer && ch.PlayerName == "")
 				{
-					// An empty PlayerName comes from SetPlayerName when the id is not in the
-					// database.
-					if (ch.IsPlayer && ch.PlayerName == "")
-					{
-						m_CommentaryHeader = ch;
-						this.RemovePlayer();
-						repeat = true;
-						break;
-					}
+					m_CommentaryHeader = ch;
+					this.RemovePlayer();
 				}
 			}
-			while (repeat);
 		}
 
 		private void menuImportAllPlayers_Click(object sender, System.EventArgs e)
@@ -4263,10 +4241,14 @@ namespace SoundMaster
 		{
 			if (m_OpenFileFlag)
 			{
-				// The flag is cleared first so that this prompt is shown only once. The answer is
-				// not used, and closing always goes ahead.
+				// The flag is cleared first so that this prompt is shown only once. A false answer
+				// keeps the file open and cancels the close.
 				m_OpenFileFlag = false;
-				if (AskAndSave()) {}
+				if (!AskAndSave())
+				{
+					m_OpenFileFlag = true;
+					e.Cancel = true;
+				}
 			}
 
 		}
