@@ -108,9 +108,8 @@ namespace CreationMaster07
 
 
 			domainAccessory1.SelectedIndex = m_CurrentPlayer.m_accessoryid1;
-			// Accessory colours are stored starting at 1, so colour 1 reads palette entry 0. A
-			// stored colour of 0 would index -1 and throw, even when the accessory itself is off;
-			// the swatch is only hidden in that case.
+			// Accessory colours are stored starting at 1, so colour 1 reads palette entry 0.
+			// Player.Fill reads a stored colour of 0 as 1, so the index is never -1.
 			pictureColorAcc1.BackColor = c_AccPalette[m_CurrentPlayer.m_accessorycolor1 - 1];
 			// Accessory id 0 means no accessory, so its colour swatch is hidden.
 			pictureColorAcc1.Visible = (m_CurrentPlayer.m_accessoryid1 != 0);
